@@ -161,7 +161,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
 
                 DataGridViewLinkColumn colunaImprimir = new DataGridViewLinkColumn {
                     HeaderText = "Imprimir",
-                    Text = "Imprimir",
                     ReadOnly = true
                 };
 
@@ -177,6 +176,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
                 gridMestre.Columns.Insert(6, colunaCombustivel);
                 gridMestre.Columns.Insert(7, colunaLotacao);
                 gridMestre.Columns.Insert(8, colunaImprimir);
+                // Mono throws when a link column's Text is set before the column is in a grid.
+                colunaImprimir.Text = "Imprimir";
 
                 for (int i = 0; i < autorizacoes.Count; i++)
                 {

@@ -1,0 +1,88 @@
+namespace ZenvaTro.OIC.CertificadosITL
+{
+    partial class FormPrincipal
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mnuRotinas = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultas = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultarAutorizacoes = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuRotinas,
+            this.mnuConsultas});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // mnuRotinas
+            // 
+            this.mnuRotinas.Name = "mnuRotinas";
+            this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
+            this.mnuRotinas.Text = "Rotinas";
+            // 
+            // mnuConsultas
+            // 
+            this.mnuConsultas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuConsultarAutorizacoes});
+            this.mnuConsultas.Name = "mnuConsultas";
+            this.mnuConsultas.Size = new System.Drawing.Size(71, 20);
+            this.mnuConsultas.Text = "Consultas";
+            // 
+            // mnuConsultarAutorizacoes
+            // 
+            this.mnuConsultarAutorizacoes.Name = "mnuConsultarAutorizacoes";
+            this.mnuConsultarAutorizacoes.Size = new System.Drawing.Size(240, 22);
+            this.mnuConsultarAutorizacoes.Text = "Consultar Autorizações CSV";
+            this.mnuConsultarAutorizacoes.Click += new System.EventHandler(this.mnuConsultarAutorizacoes_Click);
+            // 
+            // FormPrincipal
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.menuStrip1);
+            this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "FormPrincipal";
+            this.Text = "Certificados ITL";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mnuRotinas;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultas;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultarAutorizacoes;
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+using ZenvaTro.OIC.CertificadosITL.Relatorios;
+
+namespace ZenvaTro.OIC.CertificadosITL
+{
+    /// <summary>
+    /// Main window: one menu entry per screen.
+    /// </summary>
+    public partial class FormPrincipal : Form
+    {
+        public FormPrincipal()
+        {
+            InitializeComponent();
+            Icon = Controles.Tema.Instancia.Icone;
+        }
+
+        private void Abrir(Form tela)
+        {
+            tela.MdiParent = this;
+            tela.Show();
+        }
+
+        private void mnuConsultarAutorizacoes_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormRelatorioAutorizacao());
+        }
+    }
+}
