@@ -26,7 +26,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuRotinas = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultas = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarAutorizacoes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultarLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -42,6 +44,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             // 
             // mnuRotinas
             // 
+            this.mnuRotinas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuLaudoSISLIT});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -49,10 +53,18 @@ namespace ZenvaTro.OIC.CertificadosITL
             // mnuConsultas
             // 
             this.mnuConsultas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuConsultarAutorizacoes});
+            this.mnuConsultarAutorizacoes,
+            this.mnuConsultarLaudoSISLIT});
             this.mnuConsultas.Name = "mnuConsultas";
             this.mnuConsultas.Size = new System.Drawing.Size(71, 20);
             this.mnuConsultas.Text = "Consultas";
+            // 
+            // mnuLaudoSISLIT
+            // 
+            this.mnuLaudoSISLIT.Name = "mnuLaudoSISLIT";
+            this.mnuLaudoSISLIT.Size = new System.Drawing.Size(240, 22);
+            this.mnuLaudoSISLIT.Text = "Laudo SISLIT";
+            this.mnuLaudoSISLIT.Click += new System.EventHandler(this.mnuLaudoSISLIT_Click);
             // 
             // mnuConsultarAutorizacoes
             // 
@@ -60,6 +72,13 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarAutorizacoes.Size = new System.Drawing.Size(240, 22);
             this.mnuConsultarAutorizacoes.Text = "Consultar Autorizações CSV";
             this.mnuConsultarAutorizacoes.Click += new System.EventHandler(this.mnuConsultarAutorizacoes_Click);
+            // 
+            // mnuConsultarLaudoSISLIT
+            // 
+            this.mnuConsultarLaudoSISLIT.Name = "mnuConsultarLaudoSISLIT";
+            this.mnuConsultarLaudoSISLIT.Size = new System.Drawing.Size(240, 22);
+            this.mnuConsultarLaudoSISLIT.Text = "Consultar Laudo SISLIT";
+            this.mnuConsultarLaudoSISLIT.Click += new System.EventHandler(this.mnuConsultarLaudoSISLIT_Click);
             // 
             // FormPrincipal
             // 
@@ -83,6 +102,8 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuRotinas;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultas;
+        private System.Windows.Forms.ToolStripMenuItem mnuLaudoSISLIT;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarAutorizacoes;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultarLaudoSISLIT;
     }
 }

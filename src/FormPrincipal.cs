@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenvaTro.OIC.CertificadosITL.Relatorios;
+using ZenvaTro.OIC.CertificadosITL.Rotinas;
 
 namespace ZenvaTro.OIC.CertificadosITL
 {
@@ -21,9 +22,19 @@ namespace ZenvaTro.OIC.CertificadosITL
             tela.Show();
         }
 
+        private void mnuLaudoSISLIT_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarLaudoSISLIT());
+        }
+
         private void mnuConsultarAutorizacoes_Click(object sender, EventArgs e)
         {
             Abrir(new FormRelatorioAutorizacao());
+        }
+
+        private void mnuConsultarLaudoSISLIT_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormRelatorioLaudoSISLIT());
         }
     }
 }

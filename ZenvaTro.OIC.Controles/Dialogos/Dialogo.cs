@@ -11,5 +11,10 @@ namespace ZenvaTro.OIC.Controles.Dialogos
         {
             MessageBox.Show(mensagem, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        public static void MostraInformacao(string mensagem)
+        {
+            MessageBox.Show(mensagem, "Informação", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
     }
 }

@@ -43,22 +43,102 @@ namespace ZenvaTro.OIC.Controles.Formularios
         }
 
         /// <summary>
-        /// Sets up every masked field inside the control: a click past what was typed puts the
-        /// caret right after it, and an empty field reads as empty text.
+        /// Asks for the folder where documents are saved; null when the user cancels.
+        /// </summary>
+        protected string ObterCaminhoSalvarCertificado(string descricao)
+        {
+            using (var pastas = new FolderBrowserDialog { Description = descricao, ShowNewFolderButton = true })
+            {
+                return pastas.ShowDialog() == DialogResult.OK ? pastas.SelectedPath : null;
+            }
+        }
+
+        /// <summary>
+        /// In every masked field inside the control, a click past what was typed puts the caret
+        /// right after it.
         /// </summary>
         protected void PosicionarCampoMascara(Control controle)
+        {
+            foreach (Control filho in controle.Controls)
+            {
+                if (filho is MaskedTextBox)
+                {
+                    filho.Click += PosicionaCursor;
+                }
+
+                PosicionarCampoMascara(filho);
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            PreparaControles(this);
+            base.OnLoad(e);
+            VerificaVinculos(this);
+        }
+
+        /// <summary>
+        /// Mono differs from .NET where the screens rely on it: a masked field cannot take null as
+        /// its text and an empty one gives the mask's literals ("   .   .   -") as its text, so
+        /// bound masked fields take null as empty text and an empty field reads as ""; and a
+        /// combo's text bound to an item field (beside its SelectedItem) would hold the user in
+        /// the combo, so it is written as the selected item.
+        /// </summary>
+        private static void PreparaControles(Control controle)
         {
             foreach (Control filho in controle.Controls)
             {
                 var mascara = filho as MaskedTextBox;
                 if (mascara != null)
                 {
-                    mascara.Click += PosicionaCursor;
+                    foreach (Binding binding in mascara.DataBindings)
+                    {
+                        binding.NullValue = binding.NullValue ?? string.Empty;
+                    }
                     mascara.TextChanged += AjustaFormatoTexto;
                     AjustaFormatoTexto(mascara, EventArgs.Empty);
                 }
 
-                PosicionarCampoMascara(filho);
+                var combo = filho as ComboBox;
+                if (combo != null)
+                {
+                    foreach (Binding binding in combo.DataBindings)
+                    {
+                        if (binding.PropertyName == "Text")
+                        {
+                            binding.Parse += (sender, e) => { if (e.DesiredType != typeof(string)) e.Value = combo.SelectedItem; };
+                        }
+                    }
+                }
+
+                PreparaControles(filho);
+            }
+        }
+
+        /// <summary>
+        /// Mono checks a control's data bindings only when its binding context changes, and misses
+        /// those of controls whose context was read before they joined the screen; they are
+        /// checked here, once the screen's Load has set its data sources and selections.
+        /// </summary>
+        private static void VerificaVinculos(Control controle)
+        {
+            foreach (Control filho in controle.Controls)
+            {
+                if (filho.DataBindings.Count > 0)
+                {
+                    // A list control goes back to its first item when its context changes.
+                    var lista = filho as ListControl;
+                    var indice = lista == null ? -1 : lista.SelectedIndex;
+                    var contexto = filho.BindingContext;
+                    filho.BindingContext = null;
+                    filho.BindingContext = contexto;
+                    if (lista != null)
+                    {
+                        lista.SelectedIndex = indice;
+                    }
+                }
+
+                VerificaVinculos(filho);
             }
         }
 
@@ -74,8 +154,6 @@ namespace ZenvaTro.OIC.Controles.Formularios
 
         private static void AjustaFormatoTexto(object sender, EventArgs e)
         {
-            // Mono gives the mask's literals ("   .   .   -") as the text of an empty field, where
-            // .NET gives "", which is what the screens test for.
             var mascara = (MaskedTextBox)sender;
             mascara.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
             if (mascara.Text.Length > 0)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
 using ZenvaTro.OIC.Servicos;
+using ZenvaTro.OIC.Uteis;
 
 namespace ZenvaTro.OIC.Negocio.Persistencia
 {
@@ -15,7 +16,8 @@ namespace ZenvaTro.OIC.Negocio.Persistencia
         private static string _pasta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dados");
 
         /// <summary>
-        /// The data folder; the outside services keep their records in its "servicos" folder.
+        /// The data folder; the outside services keep their records in its "servicos" folder, and
+        /// the values typed in the screens' fields are kept there too.
         /// </summary>
         public static string Pasta
         {
@@ -24,6 +26,7 @@ namespace ZenvaTro.OIC.Negocio.Persistencia
             {
                 _pasta = value;
                 Armazem.Pasta = Path.Combine(value, "servicos");
+                AutoCompletar.Arquivo = Path.Combine(value, "autocompletar.txt");
             }
         }
 

@@ -311,7 +311,9 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
         private void Imprimir(int codigo)
         {
             string caminho = ObterCaminhoSalvarCertificado("Escolha a pasta para salvar os arquivos.");
-            ExportarLaudoPDF(codigo, caminho, true);
+            // A cancelled folder choice exports nothing.
+            if (!string.IsNullOrEmpty(caminho))
+                ExportarLaudoPDF(codigo, caminho, true);
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)

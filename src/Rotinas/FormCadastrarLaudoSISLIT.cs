@@ -16,7 +16,6 @@ using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Controles.Controles;
 using UGC.Comum.Negocio.Dominio;
-using ZenvaTro.OIC.Servicos.UGC;
 using UGC.Comum.Servicos.Entidades;
 using UGC.Comum.Servicos.Funcoes;
 
@@ -121,9 +120,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             // model here and written back by ValidarPlaca/ValidarChassi on Validating.
             bsInspecao.DataSource = _inspecao;
             bsVeiculo.DataSource = _inspecao.Veiculo;
-            mskPlaca.Text = _inspecao.Veiculo.Placa;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
-            mskRenavam.Text = _inspecao.RENAVAM;
+            // Mono's MaskedTextBox does not take null as its text.
+            mskPlaca.Text = (string)_inspecao.Veiculo.Placa ?? String.Empty;
+            mskChassi.Text = _inspecao.Veiculo.Chassi ?? String.Empty;
+            mskRenavam.Text = _inspecao.RENAVAM ?? String.Empty;
 
             cmbTipoVeiculo.DataSource = TipoVeiculo.BuscarTodos();
             cmbTipoVeiculo.ValueMember = "Nome";
@@ -220,7 +220,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             cmbUFVeiculo.SelectedItem = _inspecao.Veiculo.UF;
             cmbCategoriaVeiculo.SelectedItem = _inspecao.Veiculo.Categoria;
             mskPlaca.Text = string.IsNullOrEmpty(_inspecao.Veiculo.Placa) ? String.Empty : _inspecao.Veiculo.Placa.Valor;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
+            mskChassi.Text = _inspecao.Veiculo.Chassi ?? String.Empty;
         }
 
         private void HabilitarIntegracaoOS()

@@ -6,6 +6,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio.Persistencia;
 
+// Windows Forms under Mono runs one screen thread at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZenvaTro.OIC.Tests
 {
     /// <summary>
@@ -30,8 +33,8 @@ namespace ZenvaTro.OIC.Tests
         public List<string> Mensagens { get; } = new List<string>();
 
         /// <summary>
-        /// The next modal dialog that opens is handed to the action, which must close it.
-        /// Message boxes with no action queued are answered with OK.
+        /// The next dialog that opens is handed to the action, which must close it. Message boxes
+        /// are answered with OK and their text kept in Mensagens.
         /// </summary>
         public void Responder(Action<Form> resposta)
         {
@@ -49,6 +52,22 @@ namespace ZenvaTro.OIC.Tests
                 typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(pastas, pasta);
                 dialogo.DialogResult = DialogResult.OK;
             });
+        }
+
+        /// <summary>
+        /// Clicks a button as a user does: first the tab it is on.
+        /// </summary>
+        public static void Clicar(Button botao)
+        {
+            for (Control pai = botao.Parent; pai != null; pai = pai.Parent)
+            {
+                var aba = pai as TabPage;
+                if (aba != null)
+                {
+                    ((TabControl)aba.Parent).SelectedTab = aba;
+                }
+            }
+            botao.PerformClick();
         }
 
         public static T Controle<T>(Control raiz, string nome) where T : class
@@ -73,14 +92,11 @@ namespace ZenvaTro.OIC.Tests
             if (texto != null)
             {
                 Mensagens.Add((string)texto.GetValue(dialogo));
+                dialogo.DialogResult = DialogResult.OK;
             }
-            if (_respostas.Count > 0)
+            else if (_respostas.Count > 0)
             {
                 _respostas.Dequeue()(dialogo);
-            }
-            else if (texto != null)
-            {
-                dialogo.DialogResult = DialogResult.OK;
             }
         }
 

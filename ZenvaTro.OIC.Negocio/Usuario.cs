@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>
+    /// A user of the inspection portal: inspector and/or technical lead.
+    /// </summary>
+    public class Usuario : Entidade
+    {
+        public bool Inspetor { get; set; }
+        public bool ResponsavelTecnico { get; set; }
+
+        public static List<Usuario> ListarUsuarioPortalInspetor()
+        {
+            return Ler<Usuario>().Where(u => u.Inspetor).ToList();
+        }
+
+        public static List<Usuario> ListarUsuarioPortalRT()
+        {
+            return Ler<Usuario>().Where(u => u.ResponsavelTecnico).ToList();
+        }
+    }
+}
