@@ -112,7 +112,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
             // 
             this.gridMestre.AllowUserToAddRows = false;
             this.gridMestre.AllowUserToDeleteRows = false;
-            this.gridMestre.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.gridMestre.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridMestre.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridMestre.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridMestre.Location = new System.Drawing.Point(0, 25);

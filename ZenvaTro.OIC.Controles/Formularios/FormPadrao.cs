@@ -78,16 +78,25 @@ namespace ZenvaTro.OIC.Controles.Formularios
         }
 
         /// <summary>
-        /// Mono differs from .NET where the screens rely on it: a masked field cannot take null as
-        /// its text and an empty one gives the mask's literals ("   .   .   -") as its text, so
-        /// bound masked fields take null as empty text and an empty field reads as ""; and a
-        /// combo's text bound to an item field (beside its SelectedItem) would hold the user in
-        /// the combo, so it is written as the selected item.
+        /// Mono differs from .NET where the screens rely on it: a control with no value writes
+        /// DBNull (not null) to its field, and fails; a masked field cannot take null as its text
+        /// and an empty one gives the mask's literals ("   .   .   -") as its text, so bound
+        /// masked fields take null as empty text and an empty field reads as ""; and a combo's
+        /// text bound to an item field (beside its SelectedItem) would hold the user in the combo,
+        /// so it is written as the selected item.
         /// </summary>
         private static void PreparaControles(Control controle)
         {
             foreach (Control filho in controle.Controls)
             {
+                foreach (Binding binding in filho.DataBindings)
+                {
+                    if (binding.DataSourceNullValue == DBNull.Value)
+                    {
+                        binding.DataSourceNullValue = null;
+                    }
+                }
+
                 var mascara = filho as MaskedTextBox;
                 if (mascara != null)
                 {
@@ -155,11 +164,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
         private static void AjustaFormatoTexto(object sender, EventArgs e)
         {
             var mascara = (MaskedTextBox)sender;
-            mascara.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
-            if (mascara.Text.Length > 0)
-            {
-                mascara.TextMaskFormat = MaskFormat.IncludeLiterals;
-            }
+            mascara.TextMaskFormat = mascara.MaskedTextProvider.AssignedEditPositionCount == 0 ? MaskFormat.ExcludePromptAndLiterals : MaskFormat.IncludeLiterals;
         }
     }
 }

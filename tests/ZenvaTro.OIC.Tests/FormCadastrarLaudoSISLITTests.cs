@@ -76,6 +76,21 @@ namespace ZenvaTro.OIC.Tests
             Tela.Clicar(C<Button>(form, "btnOS"));
         }
 
+        private static string Erro(Form form, string campo)
+        {
+            return C<ErrorProvider>(form, "errorProvider1").GetError(C<Control>(form, campo));
+        }
+
+        private static object Inspecao(Form form)
+        {
+            return form.GetType().GetField("_inspecao", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static int LaudosEnviados()
+        {
+            return Armazem.Ler<Servicos.UGC.InspecaoLaudoSISLIT>("laudos").Count;
+        }
+
         [Fact]
         public void SalvarEnviaOLaudoAoSISLITGravaOPdfEFecha()
         {
@@ -97,6 +112,187 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Equal("Campinas", laudo.Municipio);
                 Assert.Equal(150m, laudo.ValorNF);
                 Assert.True(File.Exists(Path.Combine(pasta, laudo.Codigo + "-CertificadoSISLIT" + laudo.NumeroLaudo + ".pdf")));
+            }
+        }
+    
+        [Fact]
+        public void SalvarComCamposVaziosOuInvalidosMarcaOsCamposENaoEnvia()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                C<MaskedTextBox>(form, "mskPlaca").Text = "AB12";
+                C<MaskedTextBox>(form, "mskChassi").Text = "9B";
+                form.ValidateChildren();
+                Assert.Equal("Número de placa inválida", Erro(form, "mskPlaca"));
+                Assert.Equal("Número de chassi inválido", Erro(form, "mskChassi"));
+                Aba(form, "tbpCI");
+
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+
+                Assert.Equal(new[] { "Verifique o preenchimento do formulário!" }, tela.Mensagens);
+                Assert.Equal("Digite uma Placa contendo apenas letras e números.", Erro(form, "mskPlaca"));
+                Assert.Equal("Selecione o inspetor.", Erro(form, "cmbInspetor"));
+                Assert.Equal("Digite o proprietário.", Erro(form, "txtProprietario"));
+                Assert.Same(C<TabPage>(form, "tbpVeiculo"), C<TabControl>(form, "tabControl1").SelectedTab);
+                Assert.False(form.IsDisposed);
+                Assert.Equal(3, LaudosEnviados());
+            }
+        }
+
+        [Fact]
+        public void DocumentosInvalidosSaoApontadosCadaUmNoSeuCampo()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                Preencher(tela, form);
+                C<MaskedTextBox>(form, "mskRenavam").Text = "12345678901";
+                Aba(form, "tbpProprietario");
+                C<MaskedTextBox>(form, "mskCPF").Text = "52998224700";
+                C<TextBox>(form, "txtRG").Text = "12.34";
+                C<MaskedTextBox>(form, "mskTelefone").Text = "11999";
+                C<TextBox>(form, "txtEmail").Text = "joao@exemplo.com;joao";
+                form.ValidateChildren();
+
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+
+                Assert.Equal("Digite um número de Renavam válido.", Erro(form, "mskRenavam"));
+                Assert.Equal("Digite um CPF válido.", Erro(form, "mskCPF"));
+                Assert.Equal("RG contém caracteres inválidos.", Erro(form, "txtRG"));
+                Assert.Equal("Digite um telefone com 10 dígitos", Erro(form, "mskTelefone"));
+                Assert.Equal("Digite um endereço de e-mail válido.", Erro(form, "txtEmail"));
+                Assert.Equal(3, LaudosEnviados());
+
+                Aba(form, "tbpProprietario");
+                C<MaskedTextBox>(form, "mskCPF").Text = "";
+                C<MaskedTextBox>(form, "mskCNPJ").Text = "11222333000180";
+                form.ValidateChildren();
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+
+                Assert.Equal("Digite um CNPJ válido.", Erro(form, "mskCNPJ"));
+                Assert.Equal("RG deve ser informado apenas para pessoa física.", Erro(form, "txtRG"));
+            }
+        }
+
+        [Fact]
+        public void ProprietarioCEPBairroESemEnderecoPreenchemOEndereco()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                Aba(form, "tbpProprietario");
+                C<MaskedTextBox>(form, "mskCPF").Text = "111.444.777-35";
+                form.ValidateChildren();
+                tela.Responder(dialogo => C<Button>(dialogo, "btnSelecionar").PerformClick());
+                Tela.Clicar(C<Button>(form, "btnProprietario"));
+
+                Assert.Equal("JOSE CARLOS LIMA", C<TextBox>(form, "txtProprietario").Text);
+                Assert.Equal("Rio de Janeiro", C<ComboBox>(form, "cmbMunicipioProprietario").Text);
+
+                C<MaskedTextBox>(form, "mskCEP").Text = "01310100";
+                form.ValidateChildren();
+                tela.Responder(dialogo => C<Button>(dialogo, "btnManterEndereco").PerformClick());
+                Tela.Clicar(C<Button>(form, "btnCEP"));
+
+                Assert.Equal("Avenida Rio Branco", C<TextBox>(form, "txtEndereco").Text);
+                Assert.Equal("São Paulo", C<ComboBox>(form, "cmbMunicipioProprietario").Text);
+                Assert.Equal("SP", C<ComboBox>(form, "cmbUF").Text);
+
+                tela.Responder(dialogo => C<Button>(dialogo, "btnUsarEndereco").PerformClick());
+                Tela.Clicar(C<Button>(form, "btnCEP"));
+                Assert.Equal("Avenida Paulista", C<TextBox>(form, "txtEndereco").Text);
+                Assert.Equal("Bela Vista", C<TextBox>(form, "txtBairroProprietario").Text);
+
+                tela.Responder(dialogo =>
+                {
+                    var bairros = C<ListBox>(dialogo, "lstBairros");
+                    Assert.Equal(new[] { "Bela Vista", "Sé", "Vila Mariana" }, bairros.Items.Cast<string>());
+                    C<TextBox>(dialogo, "txtBairro").Text = "Vila Mariana";
+                    C<Button>(dialogo, "btnOK").PerformClick();
+                });
+                Tela.Clicar(C<Button>(form, "btnBuscarBairroProprietarioAtual"));
+                Assert.Equal("Vila Mariana", C<TextBox>(form, "txtBairroProprietario").Text);
+
+                Escolher(C<ComboBox>(form, "cmbUF"), "MG");
+                Assert.Equal(new[] { "Belo Horizonte" }, C<ComboBox>(form, "cmbMunicipioProprietario").Items.Cast<object>().Select(m => m.ToString()));
+
+                C<LinkLabel>(form, "lnkSemEndereco").GetType().GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(C<LinkLabel>(form, "lnkSemEndereco"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Assert.StartsWith("PREENCHIMENTO NÃO NECESSÁRIO", C<TextBox>(form, "txtEndereco").Text);
+                Assert.Equal("", C<TextBox>(form, "txtBairroProprietario").Text);
+            }
+        }
+
+        [Fact]
+        public void OrdemServicoDadosAnterioresEObservacaoPadronizadaPreenchemOLaudo()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                C<MaskedTextBox>(form, "mskPlaca").Text = "ABC1234";
+                form.ValidateChildren();
+
+                tela.Responder(dialogo =>
+                {
+                    Assert.Equal("VW/GOL 1.0", C<DataGridView>(dialogo, "grdDados")[2, 2].Value);
+                    C<Button>(dialogo, "btnCopiar").PerformClick();
+                });
+                Tela.Clicar(C<Button>(form, "btnDadosOriginais"));
+                Assert.Equal("VW/GOL 1.0", C<Label>(form, "txtMarcaModelo").Text);
+                Assert.Equal("Prata", C<ComboBox>(form, "cmbCor").Text);
+                Assert.Equal(2016m, C<NumericUpDown>(form, "nudAnoModelo").Value);
+
+                tela.Responder(dialogo =>
+                {
+                    var ordens = C<DataGridView>(dialogo, "grdOrdens");
+                    Assert.Equal(2, ordens.Rows.Count);
+                    ordens.CurrentCell = ordens[0, 0];
+                    C<Button>(dialogo, "btnSelecionar").PerformClick();
+                });
+                Tela.Clicar(C<Button>(form, "btnOS"));
+                Assert.Equal("OS-1004", C<TextBox>(form, "txtOS").Text);
+                Assert.Equal("4601", C<TextBox>(form, "txtNF").Text);
+
+                Aba(form, "tbpCI");
+                C<TextBox>(form, "txtObservacao").Text = "Vistoria sem pendências.";
+                form.ValidateChildren();
+                Escolher(C<ComboBox>(form, "cmbObservacaoPadronizada"), "Pneus");
+                Assert.Equal("Vistoria sem pendências. Pneus com desgaste próximo ao limite.", C<TextBox>(form, "txtObservacao").Text);
+            }
+        }
+    
+        [Fact]
+        public void TesteReprovadoExigeFotoEEmiteLaudoReprovado()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                Preencher(tela, form);
+                Aba(form, "tbpInconformidade");
+                var arvore = C<ZenvaTro.OIC.Controles.Controles.ArvoreTeste>(form, "arvoreTeste1");
+                Tela.Controle<TreeView>(arvore, "treeView1").Nodes[2].Nodes[0].Nodes[0].Checked = true;
+
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+
+                Assert.Equal("Inclua no mínimo 1 foto(s).", Erro(form, "ucFotos"));
+                Assert.Same(C<TabPage>(form, "tbpFotos"), C<TabControl>(form, "tabControl1").SelectedTab);
+                Assert.Equal(3, LaudosEnviados());
+
+                var foto = new Negocio.Foto { Nome = "freio.jpg", Conteudo = new byte[] { 1, 2, 3 } };
+                C<ZenvaTro.OIC.Controles.Controles.CertificadoFotos>(form, "ucFotos").InicializaUGC(Negocio.Enums.Certificado.LaudoSISLIT, new System.Collections.Generic.List<Negocio.Foto> { foto }, 0, true);
+                tela.EscolherPasta(tela.Pasta);
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+
+                var laudo = Armazem.Ler<Servicos.UGC.InspecaoLaudoSISLIT>("laudos").Last();
+                Assert.Equal(Servicos.UGC.SituacaoLaudoSISLIT.Reprovado, laudo.Situacao);
+                Assert.Equal(new[] { "Freio de serviço e de estacionamento" }, laudo.NaoConformidades);
+                Assert.True(File.Exists(Path.Combine(tela.Pasta, "fotos", "LaudoSISLIT", laudo.Codigo.ToString(), "freio.jpg")));
             }
         }
     }
