@@ -11,6 +11,13 @@ namespace ZenvaTro.OIC.Uteis
     {
         public static void Exportar(string caminho, byte[] conteudo)
         {
+            // A folder dialog that answers OK with no folder (Mono's, on its Desktop) would leave
+            // the file in the working folder.
+            if (!Path.IsPathRooted(caminho))
+            {
+                throw new DirectoryNotFoundException("A pasta escolhida não existe. Escolha outra pasta para salvar " + Path.GetFileName(caminho) + ".");
+            }
+
             File.WriteAllBytes(caminho, conteudo);
         }
 
@@ -20,7 +27,8 @@ namespace ZenvaTro.OIC.Uteis
             // there.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
-                Process.Start("xdg-open", "\"" + caminho + "\"");
+                // MONO_IOMAP writes a path with backslashes under the folders they separate.
+                Process.Start("xdg-open", "\"" + caminho.Replace('\\', '/') + "\"");
             }
             else
             {

@@ -56,7 +56,8 @@ namespace ZenvaTro.OIC.Uteis
         private void Adicionar(Control controle)
         {
             var campo = controle as TextBox;
-            if (campo != null && !campo.Multiline && !campo.ReadOnly)
+            // The inner text box of a NumericUpDown has no name and takes no part.
+            if (campo != null && !campo.Multiline && !campo.ReadOnly && campo.Name.Length > 0)
             {
                 _campos.Add(campo);
             }

@@ -61,6 +61,14 @@ namespace ZenvaTro.OIC.Controles.Controles
             SelecionaTexto();
         }
 
+        // Mono keeps ChangingText set when the text written is the one already shown, so the next
+        // change typed by the user is not taken as an edit and never reaches Value.
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
+
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             if (InterceptMouseWheel == InterceptMouseWheelMode.WhenMouseIsOver

@@ -43,13 +43,20 @@ namespace ZenvaTro.OIC.Controles.Formularios
         }
 
         /// <summary>
-        /// Asks for the folder where documents are saved; null when the user cancels.
+        /// Asks for the folder where documents are saved; null when the user cancels. Mono's
+        /// dialog answers OK with no path on its Desktop node, which stands for the desktop folder;
+        /// a write there fails where that folder does not exist.
         /// </summary>
         protected string ObterCaminhoSalvarCertificado(string descricao)
         {
             using (var pastas = new FolderBrowserDialog { Description = descricao, ShowNewFolderButton = true })
             {
-                return pastas.ShowDialog() == DialogResult.OK ? pastas.SelectedPath : null;
+                if (pastas.ShowDialog() != DialogResult.OK)
+                {
+                    return null;
+                }
+
+                return pastas.SelectedPath.Length > 0 ? pastas.SelectedPath : Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             }
         }
 

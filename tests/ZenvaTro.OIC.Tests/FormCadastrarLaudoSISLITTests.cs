@@ -295,5 +295,51 @@ namespace ZenvaTro.OIC.Tests
                 Assert.True(File.Exists(Path.Combine(tela.Pasta, "fotos", "LaudoSISLIT", laudo.Codigo.ToString(), "freio.jpg")));
             }
         }
+
+        /// <summary>
+        /// Types into a numeric field as a user does: its text selected on entering, then replaced.
+        /// </summary>
+        private static TextBox Digitar(NumericUpDown campo, string texto)
+        {
+            campo.Focus();
+            var caixa = campo.Controls.OfType<TextBox>().First();
+            caixa.SelectAll();
+            caixa.SelectedText = texto;
+            return caixa;
+        }
+
+        [Fact]
+        public void UmDigitoDigitadoNumCampoNumericoVazioChegaAoLaudo()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                // Passageiros, bound to CapacidadePassageiros.
+                Digitar(C<NumericUpDown>(form, "numericUpDownEx3"), "2");
+                form.ValidateChildren();
+
+                var veiculo = (Negocio.InspecaoVeiculo)Tela.Controle<BindingSource>(form, "bsVeiculo").DataSource;
+                Assert.Equal(2, veiculo.CapacidadePassageiros);
+            }
+        }
+
+        [Fact]
+        public void CampoNumericoNaoRecebeSugestoesNemEntraNoArquivo()
+        {
+            using (var tela = new Tela())
+            using (var form = new FormCadastrarLaudoSISLIT())
+            {
+                form.Show();
+                var caixa = Digitar(C<NumericUpDown>(form, "nudPassageiros"), "320");
+                Aba(form, "tbpProprietario");
+                C<TextBox>(form, "txtProprietario").Text = "MARIA";
+
+                C<ZenvaTro.OIC.Uteis.AutoCompletar>(form, "_autoCompletar").Atualizar();
+
+                Assert.Equal(AutoCompleteMode.None, caixa.AutoCompleteMode);
+                Assert.Equal(new[] { "txtProprietario\tMARIA" }, File.ReadAllLines(ZenvaTro.OIC.Uteis.AutoCompletar.Arquivo));
+            }
+        }
     }
 }

@@ -35,7 +35,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
             this.lblNumeroNF = new System.Windows.Forms.Label();
             this.txtNumeroNF = new System.Windows.Forms.TextBox();
             this.lblValor = new System.Windows.Forms.Label();
-            this.nudValor = new System.Windows.Forms.NumericUpDown();
+            this.nudValor = new ZenvaTro.OIC.Controles.Controles.NumericUpDownEx();
             this.btnSalvar = new System.Windows.Forms.Button();
             this.btnCancelar = new System.Windows.Forms.Button();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
@@ -172,7 +172,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
         private System.Windows.Forms.Label lblNumeroNF;
         private System.Windows.Forms.TextBox txtNumeroNF;
         private System.Windows.Forms.Label lblValor;
-        private System.Windows.Forms.NumericUpDown nudValor;
+        private ZenvaTro.OIC.Controles.Controles.NumericUpDownEx nudValor;
         private System.Windows.Forms.Button btnSalvar;
         private System.Windows.Forms.Button btnCancelar;
         private System.Windows.Forms.ErrorProvider errorProvider1;
