@@ -14,19 +14,21 @@ namespace ZenvaTro.OIC.Negocio
         public DateTime Data { get; set; }
         public string Placa { get; set; }
         public string Chassi { get; set; }
+        public string IdentificadorCiclomotor { get; set; }
         public string Cliente { get; set; }
         public string NumeroNF { get; set; }
         public decimal Valor { get; set; }
         public bool Fechada { get; set; }
 
         /// <summary>
-        /// The vehicle's orders, found by plate or chassis, the newest first; only the open ones
-        /// when asked.
+        /// The vehicle's orders, found by plate, chassis or moped identifier, the newest first; only
+        /// the open ones when asked.
         /// </summary>
-        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool somenteAbertas)
+        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool somenteAbertas, string identificadorCiclomotor = null)
         {
             return Banco.Ler<OrdemServico>("OrdemServico")
-                .Where(o => ((!string.IsNullOrEmpty(placa) && o.Placa == placa) || (!string.IsNullOrEmpty(chassi) && o.Chassi == chassi))
+                .Where(o => ((!string.IsNullOrEmpty(placa) && o.Placa == placa) || (!string.IsNullOrEmpty(chassi) && o.Chassi == chassi)
+                        || (!string.IsNullOrEmpty(identificadorCiclomotor) && o.IdentificadorCiclomotor == identificadorCiclomotor))
                     && !(somenteAbertas && o.Fechada))
                 .OrderByDescending(o => o.Data).ToList();
         }

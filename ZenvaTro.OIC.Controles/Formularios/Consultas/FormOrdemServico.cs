@@ -10,11 +10,11 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
     /// </summary>
     public partial class FormOrdemServico : Form
     {
-        public FormOrdemServico(List<OrdemServico> ordens, string placa, string chassi)
+        public FormOrdemServico(List<OrdemServico> ordens, string placa, string chassi, string identificadorCiclomotor = null)
         {
             InitializeComponent();
             grdOrdens.AutoGenerateColumns = false;
-            lblVeiculo.Text = "Ordens de serviço do veículo " + (string.IsNullOrEmpty(placa) ? chassi : placa);
+            lblVeiculo.Text = "Ordens de serviço do veículo " + (!string.IsNullOrEmpty(placa) ? placa : !string.IsNullOrEmpty(chassi) ? chassi : identificadorCiclomotor);
             bool temOrdens = ordens != null && ordens.Count > 0;
             grdOrdens.DataSource = ordens ?? new List<OrdemServico>();
             lblMensagem.Visible = !temOrdens;

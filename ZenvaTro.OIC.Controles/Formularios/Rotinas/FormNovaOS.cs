@@ -11,13 +11,15 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
     {
         private readonly string _placa;
         private readonly string _chassi;
+        private readonly string _identificadorCiclomotor;
 
-        public FormNovaOS(string placa, string chassi)
+        public FormNovaOS(string placa, string chassi, string identificadorCiclomotor = null)
         {
             InitializeComponent();
             _placa = placa;
             _chassi = chassi;
-            lblVeiculo.Text = string.IsNullOrEmpty(placa) ? "Chassi: " + chassi : "Placa: " + placa;
+            _identificadorCiclomotor = identificadorCiclomotor;
+            lblVeiculo.Text = !string.IsNullOrEmpty(placa) ? "Placa: " + placa : !string.IsNullOrEmpty(chassi) ? "Chassi: " + chassi : "Ciclomotor: " + identificadorCiclomotor;
         }
 
         public OrdemServico Saida { get; private set; }
@@ -50,6 +52,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
             {
                 Placa = _placa,
                 Chassi = _chassi,
+                IdentificadorCiclomotor = _identificadorCiclomotor,
                 Cliente = txtCliente.Text.Trim(),
                 NumeroNF = txtNumeroNF.Text.Trim(),
                 Valor = nudValor.Value

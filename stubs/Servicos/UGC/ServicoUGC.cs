@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace ZenvaTro.OIC.Servicos.UGC
 {
-    public class ServicoUGC
+    public partial class ServicoUGC
     {
         public SaldoPrePago ObterSaldoPrePago(int codigoEmpresa)
         {
