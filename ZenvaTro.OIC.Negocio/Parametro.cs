@@ -22,5 +22,10 @@ namespace ZenvaTro.OIC.Negocio
         /// Code of the checklist of the SISLIT laudo.
         /// </summary>
         public int ChecklistLaudoSISLIT { get; set; }
+
+        /// <summary>
+        /// Code of the checklist of the fractional-GLP inspection.
+        /// </summary>
+        public int ChecklistGLPFracionado { get; set; }
     }
 }

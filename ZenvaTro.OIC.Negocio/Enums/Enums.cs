@@ -5,7 +5,9 @@ namespace ZenvaTro.OIC.Negocio.Enums
 {
     public enum Certificado
     {
-        LaudoSISLIT
+        LaudoSISLIT,
+        CIV,
+        CIPP
     }
 
     public enum ResultadoTeste
