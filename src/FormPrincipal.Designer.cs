@@ -29,6 +29,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarAutorizacoes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGLPFracionado = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultarGLPNumeracao = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -45,7 +47,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             // mnuRotinas
             // 
             this.mnuRotinas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuLaudoSISLIT});
+            this.mnuLaudoSISLIT,
+            this.mnuGLPFracionado});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -54,7 +57,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             // 
             this.mnuConsultas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuConsultarAutorizacoes,
-            this.mnuConsultarLaudoSISLIT});
+            this.mnuConsultarLaudoSISLIT,
+            this.mnuConsultarGLPNumeracao});
             this.mnuConsultas.Name = "mnuConsultas";
             this.mnuConsultas.Size = new System.Drawing.Size(71, 20);
             this.mnuConsultas.Text = "Consultas";
@@ -79,6 +83,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarLaudoSISLIT.Size = new System.Drawing.Size(240, 22);
             this.mnuConsultarLaudoSISLIT.Text = "Consultar Laudo SISLIT";
             this.mnuConsultarLaudoSISLIT.Click += new System.EventHandler(this.mnuConsultarLaudoSISLIT_Click);
+            // 
+            // mnuGLPFracionado
+            // 
+            this.mnuGLPFracionado.Name = "mnuGLPFracionado";
+            this.mnuGLPFracionado.Size = new System.Drawing.Size(240, 22);
+            this.mnuGLPFracionado.Text = "GLP Fracionado";
+            this.mnuGLPFracionado.Click += new System.EventHandler(this.mnuGLPFracionado_Click);
+            // 
+            // mnuConsultarGLPNumeracao
+            // 
+            this.mnuConsultarGLPNumeracao.Name = "mnuConsultarGLPNumeracao";
+            this.mnuConsultarGLPNumeracao.Size = new System.Drawing.Size(240, 22);
+            this.mnuConsultarGLPNumeracao.Text = "Consultar GLP Série de Formulários";
+            this.mnuConsultarGLPNumeracao.Click += new System.EventHandler(this.mnuConsultarGLPNumeracao_Click);
             // 
             // FormPrincipal
             // 
@@ -105,5 +123,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuLaudoSISLIT;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarAutorizacoes;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarLaudoSISLIT;
+        private System.Windows.Forms.ToolStripMenuItem mnuGLPFracionado;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultarGLPNumeracao;
     }
 }

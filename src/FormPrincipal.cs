@@ -36,5 +36,15 @@ namespace ZenvaTro.OIC.CertificadosITL
         {
             Abrir(new FormRelatorioLaudoSISLIT());
         }
+
+        private void mnuGLPFracionado_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarGLPFracionado());
+        }
+
+        private void mnuConsultarGLPNumeracao_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormRelatorioSolicitacaoGLPNumeracao());
+        }
     }
 }

@@ -471,9 +471,9 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
 			if (string.IsNullOrEmpty(txtMarcaModelo.Text))
 			{
-				// Marca/modelo is required only while its search button is shown, so it is waived
-				// in the same CIPP case where DesabilitarCamposVeiculos hides the button.
-				if (btnMarcaModelo.Visible)
+				// Marca/modelo is waived in the CIPP case where DesabilitarCamposVeiculos hides its
+				// search button (whose Visible also reads false while another tab is shown).
+				if (!(rbtCIPP.Checked && GambetaGLP()))
 				{
 					valido = false;
 					errorProvider1.SetError(txtMarcaModelo, "Informe a Marca e Modelo do veículo");
