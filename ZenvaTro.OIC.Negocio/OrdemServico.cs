@@ -22,10 +22,9 @@ namespace ZenvaTro.OIC.Negocio
 
         /// <summary>
         /// The vehicle's orders, found by plate, chassis or moped identifier, the newest first; only
-        /// the open ones when asked. The fractional-GLP screen passes a fifth argument, always null,
-        /// that nothing in the program gives a meaning; it selects nothing.
+        /// the open ones when asked.
         /// </summary>
-        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool somenteAbertas, string identificadorCiclomotor = null, object naoInformado = null)
+        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool somenteAbertas, string identificadorCiclomotor = null)
         {
             return Banco.Ler<OrdemServico>("OrdemServico")
                 .Where(o => ((!string.IsNullOrEmpty(placa) && o.Placa == placa) || (!string.IsNullOrEmpty(chassi) && o.Chassi == chassi)

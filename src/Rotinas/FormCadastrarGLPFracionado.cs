@@ -217,7 +217,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 				else if (!string.IsNullOrEmpty(numeroChassi))
 					numeroPlaca = null;
 
-				ExecutaMetodo("Consultando ordens de serviço do veículo", () => { dados = OrdemServico.ListarOrdemServicoVeiculo(numeroPlaca, numeroChassi, false, null, null); });
+				ExecutaMetodo("Consultando ordens de serviço do veículo", () => { dados = OrdemServico.ListarOrdemServicoVeiculo(numeroPlaca, numeroChassi, false, null); });
 
 				OrdemServico os = null;
 
