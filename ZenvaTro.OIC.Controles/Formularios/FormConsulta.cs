@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ZenvaTro.OIC.Uteis;
 
 namespace ZenvaTro.OIC.Controles.Formularios
 {
@@ -15,6 +16,9 @@ namespace ZenvaTro.OIC.Controles.Formularios
         protected FormConsulta()
         {
             InitializeComponent();
+            // Docked, the grid takes no size of its own. Mono's, when AutoSize, grows to its
+            // columns each time it paints while the dock shrinks it back, and paints for ever.
+            gridMestre.Paint += (sender, e) => gridMestre.AutoSize = false;
         }
 
         /// <summary>
@@ -66,6 +70,22 @@ namespace ZenvaTro.OIC.Controles.Formularios
         /// </summary>
         protected virtual void SelecionaRegistro()
         {
+        }
+
+        /// <summary>
+        /// Asks for the folder where a mask is saved; null when the user cancels.
+        /// </summary>
+        protected string ObterCaminhoSalvarMascara(string descricao)
+        {
+            return ObterCaminhoSalvarCertificado(descricao);
+        }
+
+        /// <summary>
+        /// Opens the file with the program the machine has for it.
+        /// </summary>
+        protected void ExecutarComandoWindows(string comando)
+        {
+            Adobe.Abrir(comando);
         }
 
         private static void LimpaCampos(Control painel)

@@ -161,6 +161,12 @@ namespace ZenvaTro.OIC.Controles.Formularios
         private static void PosicionaCursor(object sender, EventArgs e)
         {
             var mascara = (MaskedTextBox)sender;
+            // A field without mask has no MaskedTextProvider.
+            if (mascara.MaskedTextProvider == null)
+            {
+                return;
+            }
+
             var posicao = mascara.MaskedTextProvider.LastAssignedPosition + 1;
             if (mascara.SelectionStart > posicao)
             {
@@ -171,6 +177,11 @@ namespace ZenvaTro.OIC.Controles.Formularios
         private static void AjustaFormatoTexto(object sender, EventArgs e)
         {
             var mascara = (MaskedTextBox)sender;
+            if (mascara.MaskedTextProvider == null)
+            {
+                return;
+            }
+
             mascara.TextMaskFormat = mascara.MaskedTextProvider.AssignedEditPositionCount == 0 ? MaskFormat.ExcludePromptAndLiterals : MaskFormat.IncludeLiterals;
         }
     }
