@@ -29,6 +29,7 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarAutorizacoes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultarCIPP = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -54,7 +55,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             // 
             this.mnuConsultas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuConsultarAutorizacoes,
-            this.mnuConsultarLaudoSISLIT});
+            this.mnuConsultarLaudoSISLIT,
+            this.mnuConsultarCIPP});
             this.mnuConsultas.Name = "mnuConsultas";
             this.mnuConsultas.Size = new System.Drawing.Size(71, 20);
             this.mnuConsultas.Text = "Consultas";
@@ -79,6 +81,13 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarLaudoSISLIT.Size = new System.Drawing.Size(240, 22);
             this.mnuConsultarLaudoSISLIT.Text = "Consultar Laudo SISLIT";
             this.mnuConsultarLaudoSISLIT.Click += new System.EventHandler(this.mnuConsultarLaudoSISLIT_Click);
+            // 
+            // mnuConsultarCIPP
+            // 
+            this.mnuConsultarCIPP.Name = "mnuConsultarCIPP";
+            this.mnuConsultarCIPP.Size = new System.Drawing.Size(380, 22);
+            this.mnuConsultarCIPP.Text = "Consultar Certificados de Inspeção de Produtos Perigosos";
+            this.mnuConsultarCIPP.Click += new System.EventHandler(this.mnuConsultarCIPP_Click);
             // 
             // FormPrincipal
             // 
@@ -105,5 +114,6 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuLaudoSISLIT;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarAutorizacoes;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarLaudoSISLIT;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultarCIPP;
     }
 }

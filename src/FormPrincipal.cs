@@ -36,5 +36,10 @@ namespace ZenvaTro.OIC.CertificadosITL
         {
             Abrir(new FormRelatorioLaudoSISLIT());
         }
+
+        private void mnuConsultarCIPP_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormRelatorioCIPP(false));
+        }
     }
 }

@@ -686,7 +686,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             // nudCIPP
             // 
             this.nudCIPP.AutoSelect = true;
-            this.nudCIPP.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseOver;
+            this.nudCIPP.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseIsOver;
             this.nudCIPP.Location = new System.Drawing.Point(251, 41);
             this.nudCIPP.Maximum = new decimal(new int[] {
             2147483647,
@@ -742,7 +742,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             // nudRNC
             // 
             this.nudRNC.AutoSelect = true;
-            this.nudRNC.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseOver;
+            this.nudRNC.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseIsOver;
             this.nudRNC.Location = new System.Drawing.Point(415, 41);
             this.nudRNC.Maximum = new decimal(new int[] {
             2147483647,
