@@ -31,6 +31,7 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuGLPFracionado = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarGLPNumeracao = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConsultarCIPP = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -58,7 +59,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuConsultarAutorizacoes,
             this.mnuConsultarLaudoSISLIT,
-            this.mnuConsultarGLPNumeracao});
+            this.mnuConsultarGLPNumeracao,
+            this.mnuConsultarCIPP});
             this.mnuConsultas.Name = "mnuConsultas";
             this.mnuConsultas.Size = new System.Drawing.Size(71, 20);
             this.mnuConsultas.Text = "Consultas";
@@ -98,6 +100,13 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarGLPNumeracao.Text = "Consultar GLP Série de Formulários";
             this.mnuConsultarGLPNumeracao.Click += new System.EventHandler(this.mnuConsultarGLPNumeracao_Click);
             // 
+            // mnuConsultarCIPP
+            // 
+            this.mnuConsultarCIPP.Name = "mnuConsultarCIPP";
+            this.mnuConsultarCIPP.Size = new System.Drawing.Size(380, 22);
+            this.mnuConsultarCIPP.Text = "Consultar Certificados de Inspeção de Produtos Perigosos";
+            this.mnuConsultarCIPP.Click += new System.EventHandler(this.mnuConsultarCIPP_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -125,5 +134,6 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarLaudoSISLIT;
         private System.Windows.Forms.ToolStripMenuItem mnuGLPFracionado;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarGLPNumeracao;
+        private System.Windows.Forms.ToolStripMenuItem mnuConsultarCIPP;
     }
 }

@@ -46,5 +46,10 @@ namespace ZenvaTro.OIC.CertificadosITL
         {
             Abrir(new FormRelatorioSolicitacaoGLPNumeracao());
         }
+
+        private void mnuConsultarCIPP_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormRelatorioCIPP(false));
+        }
     }
 }

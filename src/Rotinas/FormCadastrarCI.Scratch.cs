@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.CertificadosITL.Rotinas
+{
+    public partial class FormCadastrarCI
+    {
+        private void InitializeComponent() { }
+    }
+}
