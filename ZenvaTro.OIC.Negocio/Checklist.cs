@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZenvaTro.OIC.Negocio
 {
@@ -8,6 +9,21 @@ namespace ZenvaTro.OIC.Negocio
     public class Checklist : Entidade
     {
         public List<GrupoTeste> GruposTeste { get; set; }
+
+        /// <summary>
+        /// A checklist no longer offered for new inspections.
+        /// </summary>
+        public bool Inativo { get; set; }
+
+        public static List<Checklist> BuscarTodos()
+        {
+            return Ler<Checklist>();
+        }
+
+        public static List<Checklist> BuscarTodosAtivos()
+        {
+            return Ler<Checklist>().Where(c => !c.Inativo).ToList();
+        }
     }
 
     public class GrupoTeste : Entidade

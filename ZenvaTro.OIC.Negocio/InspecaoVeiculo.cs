@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Servicos.Senatran;
@@ -30,6 +31,27 @@ namespace ZenvaTro.OIC.Negocio
         public decimal CapacidadeCarga { get; set; }
         public int CapacidadePassageiros { get; set; }
         public int NumeroEixos { get; set; }
+
+        /// <summary>
+        /// Identifies a moped that has neither plate nor chassis number.
+        /// </summary>
+        public string IdentificadorCiclomotor { get; set; }
+
+        /// <summary>
+        /// Number of the purchase invoice of a new (zero km) vehicle, which has no plate yet.
+        /// </summary>
+        public string NumeroNF { get; set; }
+
+        /// <summary>
+        /// When asked, the load capacity becomes PBT less the tare (tonnes), never below zero.
+        /// </summary>
+        public void CalculaCapacidadeCarga(bool calcular)
+        {
+            if (calcular)
+            {
+                CapacidadeCarga = Math.Max(0m, PBT - Tara);
+            }
+        }
 
         /// <summary>
         /// Full vehicle query at SENATRAN (BIN) with the Protótipo scope: prior authorizations and

@@ -10,6 +10,7 @@ namespace ZenvaTro.OIC.Negocio
     {
         private readonly string _valor;
 
+        [Newtonsoft.Json.JsonConstructor]
         public NumeroPlaca(string valor)
         {
             _valor = valor;

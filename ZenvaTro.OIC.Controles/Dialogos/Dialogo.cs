@@ -16,5 +16,13 @@ namespace ZenvaTro.OIC.Controles.Dialogos
         {
             MessageBox.Show(mensagem, "Informação", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>
+        /// Asks a yes/no question; true when the answer is yes.
+        /// </summary>
+        public static bool MostraPergunta(string mensagem)
+        {
+            return MessageBox.Show(mensagem, "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
     }
 }

@@ -5,13 +5,38 @@ namespace ZenvaTro.OIC.Negocio.Enums
 {
     public enum Certificado
     {
-        LaudoSISLIT
+        LaudoSISLIT,
+        CI,
+        ITL
     }
 
     public enum ResultadoTeste
     {
         APROVADO,
         REPROVADO
+    }
+
+    /// <summary>
+    /// Kind of Relatório de Inspeção (RI).
+    /// </summary>
+    public enum TipoCI
+    {
+        InspecaoSegurancaVeicular,
+        InspecaoECilindrosGNV,
+        InspecaoCilindrosGNV,
+        InspecaoComFinalidadeEspecial,
+        VeiculoSinistrado,
+        Ciclomotor
+    }
+
+    /// <summary>
+    /// Damage level of a vehicle that had an accident; none (0) until one is chosen.
+    /// </summary>
+    public enum TipoMonta
+    {
+        Pequena = 1,
+        Media = 2,
+        Grande = 3
     }
 
     /// <summary>
@@ -27,6 +52,37 @@ namespace ZenvaTro.OIC.Negocio.Enums
                 { SituacaoLaudoSISLIT.Aprovado, "Aprovado" },
                 { SituacaoLaudoSISLIT.Reprovado, "Reprovado" },
                 { SituacaoLaudoSISLIT.Cancelado, "Cancelado" }
+            };
+        }
+
+        /// <summary>
+        /// The RI kinds; a cylinders-only GNV inspection is no longer offered for new RIs.
+        /// </summary>
+        public static Dictionary<TipoCI, string> TiposCI(bool somenteAtivos)
+        {
+            var tipos = new Dictionary<TipoCI, string>
+            {
+                { TipoCI.InspecaoSegurancaVeicular, "Inspeção de segurança veicular" },
+                { TipoCI.InspecaoECilindrosGNV, "Inspeção e cilindros GNV" },
+                { TipoCI.InspecaoCilindrosGNV, "Inspeção de cilindros GNV" },
+                { TipoCI.InspecaoComFinalidadeEspecial, "Inspeção com finalidade especial" },
+                { TipoCI.VeiculoSinistrado, "Veículo sinistrado" },
+                { TipoCI.Ciclomotor, "Ciclomotor" }
+            };
+            if (somenteAtivos)
+            {
+                tipos.Remove(TipoCI.InspecaoCilindrosGNV);
+            }
+            return tipos;
+        }
+
+        public static Dictionary<TipoMonta, string> TiposMontaDisponiveis()
+        {
+            return new Dictionary<TipoMonta, string>
+            {
+                { TipoMonta.Pequena, "Pequena monta" },
+                { TipoMonta.Media, "Média monta" },
+                { TipoMonta.Grande, "Grande monta" }
             };
         }
     }

@@ -3,20 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ZALDENEX.Comum.Negocio.Dominio;
-using ZALDENEX.Comum.Negocio.Entidades;
+using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.Controles.Enums;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Formularios.Configuracao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
-using ZenvaTro.OIC.Controles.Interfaces;
 using ZenvaTro.OIC.CertificadosITL.Impressoes;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Constantes;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Servicos;
 using ZenvaTro.OIC.Relatorios;
 
 namespace ZenvaTro.OIC.CertificadosITL.Rotinas
@@ -63,7 +57,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                     if (!string.IsNullOrEmpty(mskChassi.Text))
                         _inspecao.CopiarCSVPorNumero(mskChassi.Text, exception);
                     else
-                        Dialogo.MostraAlerta("Erro ao consultar dados do CSV na base da ZALDENEX, preencha o campo do Chassi e tente novamente");
+                        Dialogo.MostraAlerta("Erro ao consultar dados do CSV na base da UGC, preencha o campo do Chassi e tente novamente");
                 }
                 // Controls are refreshed even after a failed lookup, so the screen shows whatever
                 // data was copied.

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Controles.Enums;
-using ZenvaTro.OIC.Controles.Classes;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles;
 

@@ -8,7 +8,7 @@ using ZenvaTro.OIC.Servicos.UGC;
 
 namespace ZenvaTro.OIC.Servicos.Senatran
 {
-    public class ServicoSenatran
+    public partial class ServicoSenatran
     {
         private class RegistroVeiculo
         {
