@@ -29,6 +29,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarAutorizacoes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarLaudoSISLIT = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEditarRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -45,7 +47,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             // mnuRotinas
             // 
             this.mnuRotinas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuLaudoSISLIT});
+            this.mnuLaudoSISLIT,
+            this.mnuRelatorioInspecao,
+            this.mnuEditarRelatorioInspecao});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -80,6 +84,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarLaudoSISLIT.Text = "Consultar Laudo SISLIT";
             this.mnuConsultarLaudoSISLIT.Click += new System.EventHandler(this.mnuConsultarLaudoSISLIT_Click);
             // 
+            // mnuRelatorioInspecao
+            // 
+            this.mnuRelatorioInspecao.Name = "mnuRelatorioInspecao";
+            this.mnuRelatorioInspecao.Size = new System.Drawing.Size(240, 22);
+            this.mnuRelatorioInspecao.Text = "Relatório de Inspeção";
+            this.mnuRelatorioInspecao.Click += new System.EventHandler(this.mnuRelatorioInspecao_Click);
+            // 
+            // mnuEditarRelatorioInspecao
+            // 
+            this.mnuEditarRelatorioInspecao.Name = "mnuEditarRelatorioInspecao";
+            this.mnuEditarRelatorioInspecao.Size = new System.Drawing.Size(240, 22);
+            this.mnuEditarRelatorioInspecao.Text = "Editar Relatório de Inspeção";
+            this.mnuEditarRelatorioInspecao.Click += new System.EventHandler(this.mnuEditarRelatorioInspecao_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -105,5 +123,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuLaudoSISLIT;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarAutorizacoes;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarLaudoSISLIT;
+        private System.Windows.Forms.ToolStripMenuItem mnuRelatorioInspecao;
+        private System.Windows.Forms.ToolStripMenuItem mnuEditarRelatorioInspecao;
     }
 }

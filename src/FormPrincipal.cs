@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using ZenvaTro.OIC.Controles.Dialogos;
+using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.CertificadosITL.Relatorios;
 using ZenvaTro.OIC.CertificadosITL.Rotinas;
 
@@ -35,6 +38,50 @@ namespace ZenvaTro.OIC.CertificadosITL
         private void mnuConsultarLaudoSISLIT_Click(object sender, EventArgs e)
         {
             Abrir(new FormRelatorioLaudoSISLIT());
+        }
+
+        private void mnuRelatorioInspecao_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarCI());
+        }
+
+        private void mnuEditarRelatorioInspecao_Click(object sender, EventArgs e)
+        {
+            var numero = PedirNumero("Editar Relatório de Inspeção", "Código do RI:");
+            if (numero == null)
+            {
+                return;
+            }
+            var inspecao = InspecaoCI.Obter(numero.Value);
+            if (inspecao == null)
+            {
+                Dialogo.MostraAlerta("Relatório de Inspeção " + numero + " não encontrado.");
+                return;
+            }
+            Abrir(new FormCadastrarCI(inspecao));
+        }
+
+        /// <summary>
+        /// Asks the number of a saved record in a small prompt; null when cancelled, 0 when what
+        /// was typed is not a number.
+        /// </summary>
+        private int? PedirNumero(string titulo, string rotulo)
+        {
+            using (var prompt = new Form { Text = titulo, ClientSize = new Size(280, 75), FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
+            {
+                var numero = new TextBox { Name = "txtNumero", Location = new Point(120, 12), Width = 148 };
+                var ok = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(112, 42) };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(193, 42) };
+                prompt.Controls.AddRange(new Control[] { new Label { Text = rotulo, Location = new Point(12, 15), AutoSize = true }, numero, ok, cancelar });
+                prompt.AcceptButton = ok;
+                prompt.CancelButton = cancelar;
+                if (prompt.ShowDialog(this) != DialogResult.OK)
+                {
+                    return null;
+                }
+                int valor;
+                return int.TryParse(numero.Text.Trim(), out valor) ? valor : 0;
+            }
         }
     }
 }

@@ -76,7 +76,7 @@ namespace ZenvaTro.OIC.Controles.Controles
             {
                 errorProvider1.SetError(txtCNPJ, "Digite um CNPJ válido.");
             }
-            return Controls.Cast<Control>().All(c => errorProvider1.GetError(c).Length == 0);
+            return new Control[] { txtNome, txtCPF, txtCNPJ }.All(c => errorProvider1.GetError(c).Length == 0);
         }
 
         private static string Texto(TextBox campo)

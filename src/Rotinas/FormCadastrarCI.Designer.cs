@@ -1286,6 +1286,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             this.grdCilindrosGNV.Columns.AddRange(new DataGridViewColumn[] {
              this.cmnMarca, this.cmnNumeroSerie, this.cmnCertificado, this.cmnFabricacao, this.cmnUltimaRequalificacao, this.cmnProximaRequalificacao, this.cmnCapacidade});
+            this.grdCilindrosGNV.AllowUserToAddRows = false;
             this.grdCilindrosGNV.AutoGenerateColumns = false;
             this.grdCilindrosGNV.DataSource = this.bsCilindros;
             this.grdCilindrosGNV.Dock = DockStyle.Fill;
@@ -1377,6 +1378,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             this.grdComponentes.Columns.AddRange(new DataGridViewColumn[] {
              this.NumeroComponente, this.Componente, this.MarcaModelo, this.dataGridViewTextBoxColumn2, this.CertificadoSBAC});
+            this.grdComponentes.AllowUserToAddRows = false;
             this.grdComponentes.AutoGenerateColumns = false;
             this.grdComponentes.DataSource = this.bsComponentesGNV;
             this.grdComponentes.Dock = DockStyle.Fill;

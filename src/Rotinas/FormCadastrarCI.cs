@@ -378,8 +378,9 @@ using Microsoft.Reporting.WinForms;
              bsComponentesGNV.DataSource = _gnv.Componentes;
  
              medicoes1.Medicao = _inspecao;
-             mskPlaca.Text = _inspecao.Veiculo.Placa;
-             mskChassi.Text = _inspecao.Veiculo.Chassi;
+             // Mono's MaskedTextBox does not take null as its text.
+             mskPlaca.Text = (string)_inspecao.Veiculo.Placa ?? string.Empty;
+             mskChassi.Text = _inspecao.Veiculo.Chassi ?? string.Empty;
  
              //carrega os combos do categorias do veiculo
              cmbTipoVeiculo.DataSource = TipoVeiculo.BuscarTodos();
@@ -578,7 +579,7 @@ using Microsoft.Reporting.WinForms;
              mskPlaca.Text = string.IsNullOrEmpty(_inspecao.Veiculo.Placa)
                                  ? string.Empty
                                  : _inspecao.Veiculo.Placa.Valor;
-             mskChassi.Text = _inspecao.Veiculo.Chassi;
+             mskChassi.Text = _inspecao.Veiculo.Chassi ?? string.Empty;
          }
          private void HabilitarIntegracaoOS()
          {

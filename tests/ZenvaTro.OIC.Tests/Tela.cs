@@ -33,6 +33,11 @@ namespace ZenvaTro.OIC.Tests
         public List<string> Mensagens { get; } = new List<string>();
 
         /// <summary>
+        /// The answer given to the yes/no questions.
+        /// </summary>
+        public DialogResult RespostaPergunta { get; set; } = DialogResult.Yes;
+
+        /// <summary>
         /// The next dialog that opens is handed to the action, which must close it. Message boxes
         /// are answered with OK and their text kept in Mensagens.
         /// </summary>
@@ -92,7 +97,8 @@ namespace ZenvaTro.OIC.Tests
             if (texto != null)
             {
                 Mensagens.Add((string)texto.GetValue(dialogo));
-                dialogo.DialogResult = DialogResult.OK;
+                var botoes = (MessageBoxButtons)dialogo.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+                dialogo.DialogResult = botoes == MessageBoxButtons.YesNo ? RespostaPergunta : DialogResult.OK;
             }
             else if (_respostas.Count > 0)
             {
