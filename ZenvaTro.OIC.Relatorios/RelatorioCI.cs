@@ -41,7 +41,8 @@ namespace ZenvaTro.OIC.Relatorios
             relatorio.DataSources.Add(new ReportDataSource("NaoConformidades", inspecao.Todos.Where(t => t.Resultado == ResultadoTeste.REPROVADO).Select(t => t.Teste).ToList()));
             if (inspecao.GNV != null)
             {
-                relatorio.DataSources.Add(new ReportDataSource("GNV", inspecao.GNV));
+                var gnv = inspecao.GNV;
+                relatorio.DataSources.Add(new ReportDataSource("GNV", new { Kit = gnv.NumeroCAGN, gnv.MarcaRedutor, gnv.NumeroSerieRedutor, gnv.Instalador, gnv.NumeroSelo, gnv.DataProximaInspecao }));
                 relatorio.DataSources.Add(new ReportDataSource("Cilindros", inspecao.GNV.Cilindros));
             }
             if (inspecao.Sinistro != null)

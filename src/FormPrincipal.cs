@@ -67,11 +67,11 @@ namespace ZenvaTro.OIC.CertificadosITL
         /// </summary>
         private int? PedirNumero(string titulo, string rotulo)
         {
-            using (var prompt = new Form { Text = titulo, ClientSize = new Size(280, 75), FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
+            using (var prompt = new Form { Text = titulo, ClientSize = new Size(330, 75), FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
             {
-                var numero = new TextBox { Name = "txtNumero", Location = new Point(120, 12), Width = 148 };
-                var ok = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(112, 42) };
-                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(193, 42) };
+                var numero = new TextBox { Name = "txtNumero", Location = new Point(120, 12), Width = 198 };
+                var ok = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(162, 42) };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(243, 42) };
                 prompt.Controls.AddRange(new Control[] { new Label { Text = rotulo, Location = new Point(12, 15), AutoSize = true }, numero, ok, cancelar });
                 prompt.AcceptButton = ok;
                 prompt.CancelButton = cancelar;

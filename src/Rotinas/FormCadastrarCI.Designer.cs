@@ -1705,6 +1705,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             this.gridEdicoes.AllowUserToAddRows = false;
             this.gridEdicoes.AllowUserToDeleteRows = false;
+            this.gridEdicoes.AutoGenerateColumns = false;
+            this.gridEdicoes.Columns.AddRange(new DataGridViewColumn[] {
+                new DataGridViewTextBoxColumn { DataPropertyName = "DataHora", Width = 130 },
+                new DataGridViewCheckBoxColumn { DataPropertyName = "Correcao", Width = 70 },
+                new DataGridViewCheckBoxColumn { DataPropertyName = "Acrescimo", Width = 70 },
+                new DataGridViewTextBoxColumn { DataPropertyName = "Detalhamento", Width = 300 },
+                new DataGridViewTextBoxColumn { DataPropertyName = "Observacao", Width = 250 }});
             this.gridEdicoes.Dock = DockStyle.Fill;
             this.gridEdicoes.Name = "gridEdicoes";
             this.gridEdicoes.ReadOnly = true;

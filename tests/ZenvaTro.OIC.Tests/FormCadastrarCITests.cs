@@ -591,7 +591,9 @@ namespace ZenvaTro.OIC.Tests
 
                 codigo("1");
                 menu.PerformClick();
-                var grade = C<DataGridView>(principal.MdiChildren.Single(), "gridEdicoes");
+                form = (FormCadastrarCI)principal.MdiChildren.Single();
+                Aba(form, "tbpEdicoes");
+                var grade = C<DataGridView>(form, "gridEdicoes");
                 Assert.Equal("Correção", grade.Columns[1].HeaderText);
                 Assert.Equal("Cor corrigida.", grade[3, 0].Value);
             }
