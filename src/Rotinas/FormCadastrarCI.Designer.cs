@@ -29,10 +29,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             Label lblTara;
             Label lblCapacidadeCarga;
             Label lblNF;
-            Label lblNomeCondutor;
             Label lblDataInspecao;
             Label lblDataEmissao;
-            Label lblDataAprovacao;
             Label lblNumeroCAGN;
             Label lblEmpresaDetentoraCAGN;
             Label lblAnoCAGN;
@@ -49,9 +47,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             Label lblBOSimilar;
             Label lblNotaFiscalCompra;
             Label lblNotaFiscalReparo;
-            Label lblReferenciaModelo;
-            Label lblMarcaCarroceriaOnibus;
-            Label lblModificacao;
             Label lblAdicionarProcedimento;
             Label lblProcedimentos;
             Label lblAdicionarObservacao;
@@ -64,8 +59,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.bsComponentesGNV = new BindingSource(this.components);
             this.bsSinistro = new BindingSource(this.components);
             this.bsEdicao = new BindingSource(this.components);
-            this.imageList1 = new ImageList(this.components);
-            this.openFileDialog2 = new OpenFileDialog();
             this.lblCreditos = new Label();
             this.lblObrigatorio = new Label();
             this.btnSalvar = new Button();
@@ -78,7 +71,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.tbpInconformidade = new TabPage();
             this.tbpFotos = new TabPage();
             this.tbpFotosApp = new TabPage();
-            this.tbpDadosEspecificos = new TabPage();
             this.tbpObs = new TabPage();
             this.tbpVisualizacao = new TabPage();
             this.tbpEdicoes = new TabPage();
@@ -123,7 +115,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.txtOS = new TextBox();
             this.btnOS = new Button();
             this.txtNF = new TextBox();
-            this.txtNomeCondutor = new TextBox();
             this.grpProprietario = new GroupBox();
             this.proprietario1 = new ZenvaTro.OIC.Controles.Controles.Proprietario();
             this.grpCI = new GroupBox();
@@ -133,13 +124,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.cmbEscopoAcreditacao = new ComboBox();
             this.lblCheckList = new Label();
             this.cmbChecklist = new ComboBox();
-            this.lblNumeracaoEspecial = new Label();
-            this.txtNumeracaoEspecial = new TextBox();
             this.dtpInspecao = new DateTimePicker();
             this.dtpEmissao = new DateTimePicker();
             this.lblValidade = new Label();
             this.dtpValidade = new DateTimePicker();
-            this.dtpAprovacaoCI = new DateTimePicker();
             this.lblInspetor = new Label();
             this.cmbInspetor = new ComboBox();
             this.lblResponsavelTecnico = new Label();
@@ -223,10 +211,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.grpFotos = new GroupBox();
             this.ucFotos = new ZenvaTro.OIC.Controles.Controles.CertificadoFotos();
             this.ucFotosApp = new ZenvaTro.OIC.Controles.Controles.CertificadoInspecaoMovel();
-            this.groupBox1 = new GroupBox();
-            this.txtReferenciaModelo = new TextBox();
-            this.txtMarcaCarroceriaOnibus = new TextBox();
-            this.txtModificacao = new TextBox();
             this.cmbProcedimento = new ComboBox();
             this.txtProcedimento = new TextBox();
             this.cmbObservacaoPadronizada = new ComboBox();
@@ -264,10 +248,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             lblTara = new Label();
             lblCapacidadeCarga = new Label();
             lblNF = new Label();
-            lblNomeCondutor = new Label();
             lblDataInspecao = new Label();
             lblDataEmissao = new Label();
-            lblDataAprovacao = new Label();
             lblNumeroCAGN = new Label();
             lblEmpresaDetentoraCAGN = new Label();
             lblAnoCAGN = new Label();
@@ -284,9 +266,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             lblBOSimilar = new Label();
             lblNotaFiscalCompra = new Label();
             lblNotaFiscalReparo = new Label();
-            lblReferenciaModelo = new Label();
-            lblMarcaCarroceriaOnibus = new Label();
-            lblModificacao = new Label();
             lblAdicionarProcedimento = new Label();
             lblProcedimentos = new Label();
             lblAdicionarObservacao = new Label();
@@ -319,7 +298,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.tabControl1.Controls.Add(this.tbpInconformidade);
             this.tabControl1.Controls.Add(this.tbpFotos);
             this.tabControl1.Controls.Add(this.tbpFotosApp);
-            this.tabControl1.Controls.Add(this.tbpDadosEspecificos);
             this.tabControl1.Controls.Add(this.tbpObs);
             this.tabControl1.Controls.Add(this.tbpVisualizacao);
             this.tabControl1.Controls.Add(this.tbpEdicoes);
@@ -415,11 +393,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.tbpFotosApp.Name = "tbpFotosApp";
             this.tbpFotosApp.TabIndex = 8;
             this.tbpFotosApp.Text = "Fotos App";
-
-            this.tbpDadosEspecificos.Controls.Add(this.groupBox1);
-            this.tbpDadosEspecificos.Name = "tbpDadosEspecificos";
-            this.tbpDadosEspecificos.TabIndex = 9;
-            this.tbpDadosEspecificos.Text = "Dados Específicos";
 
             this.tbpObs.Controls.Add(lblAdicionarProcedimento);
             this.tbpObs.Controls.Add(this.cmbProcedimento);
@@ -816,8 +789,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.grpOS.Controls.Add(this.btnOS);
             this.grpOS.Controls.Add(lblNF);
             this.grpOS.Controls.Add(this.txtNF);
-            this.grpOS.Controls.Add(lblNomeCondutor);
-            this.grpOS.Controls.Add(this.txtNomeCondutor);
             this.grpOS.Location = new Point(6, 6);
             this.grpOS.Name = "grpOS";
             this.grpOS.Size = new Size(880, 80);
@@ -853,15 +824,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.txtNF.Size = new Size(120, 20);
             this.txtNF.TabIndex = 2;
 
-            lblNomeCondutor.AutoSize = true;
-            lblNomeCondutor.Location = new Point(10, 51);
-            lblNomeCondutor.Text = "Condutor:";
-
-            this.txtNomeCondutor.Location = new Point(165, 47);
-            this.txtNomeCondutor.Name = "txtNomeCondutor";
-            this.txtNomeCondutor.Size = new Size(400, 20);
-            this.txtNomeCondutor.TabIndex = 3;
-
             this.grpProprietario.Controls.Add(this.proprietario1);
             this.grpProprietario.Location = new Point(6, 92);
             this.grpProprietario.Name = "grpProprietario";
@@ -878,16 +840,12 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.grpCI.Controls.Add(this.cmbEscopoAcreditacao);
             this.grpCI.Controls.Add(this.lblCheckList);
             this.grpCI.Controls.Add(this.cmbChecklist);
-            this.grpCI.Controls.Add(this.lblNumeracaoEspecial);
-            this.grpCI.Controls.Add(this.txtNumeracaoEspecial);
             this.grpCI.Controls.Add(lblDataInspecao);
             this.grpCI.Controls.Add(this.dtpInspecao);
             this.grpCI.Controls.Add(lblDataEmissao);
             this.grpCI.Controls.Add(this.dtpEmissao);
             this.grpCI.Controls.Add(this.lblValidade);
             this.grpCI.Controls.Add(this.dtpValidade);
-            this.grpCI.Controls.Add(lblDataAprovacao);
-            this.grpCI.Controls.Add(this.dtpAprovacaoCI);
             this.grpCI.Controls.Add(this.lblInspetor);
             this.grpCI.Controls.Add(this.cmbInspetor);
             this.grpCI.Controls.Add(this.lblResponsavelTecnico);
@@ -941,16 +899,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.cmbChecklist.TabIndex = 2;
             this.cmbChecklist.SelectedValueChanged += new System.EventHandler(this.cmbChecklist_SelectedValueChanged);
 
-            this.lblNumeracaoEspecial.AutoSize = true;
-            this.lblNumeracaoEspecial.Location = new Point(440, 51);
-            this.lblNumeracaoEspecial.Name = "lblNumeracaoEspecial";
-            this.lblNumeracaoEspecial.Text = "Numeração Especial:";
-
-            this.txtNumeracaoEspecial.Location = new Point(570, 47);
-            this.txtNumeracaoEspecial.Name = "txtNumeracaoEspecial";
-            this.txtNumeracaoEspecial.Size = new Size(130, 20);
-            this.txtNumeracaoEspecial.TabIndex = 3;
-
             lblDataInspecao.AutoSize = true;
             lblDataInspecao.Location = new Point(10, 78);
             lblDataInspecao.Text = "* Data da Inspeção:";
@@ -982,15 +930,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.dtpValidade.Location = new Point(165, 101);
             this.dtpValidade.Name = "dtpValidade";
             this.dtpValidade.TabIndex = 6;
-
-            lblDataAprovacao.AutoSize = true;
-            lblDataAprovacao.Location = new Point(440, 105);
-            lblDataAprovacao.Text = "Aprovação:";
-
-            this.dtpAprovacaoCI.Format = DateTimePickerFormat.Short;
-            this.dtpAprovacaoCI.Location = new Point(570, 101);
-            this.dtpAprovacaoCI.Name = "dtpAprovacaoCI";
-            this.dtpAprovacaoCI.TabIndex = 7;
 
             this.lblInspetor.AutoSize = true;
             this.lblInspetor.Location = new Point(10, 132);
@@ -1535,45 +1474,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             this.ucFotosApp.Dock = DockStyle.Fill;
             this.ucFotosApp.Name = "ucFotosApp";
-
-            this.groupBox1.Controls.Add(lblReferenciaModelo);
-            this.groupBox1.Controls.Add(this.txtReferenciaModelo);
-            this.groupBox1.Controls.Add(lblMarcaCarroceriaOnibus);
-            this.groupBox1.Controls.Add(this.txtMarcaCarroceriaOnibus);
-            this.groupBox1.Controls.Add(lblModificacao);
-            this.groupBox1.Controls.Add(this.txtModificacao);
-            this.groupBox1.Location = new Point(6, 6);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(880, 250);
-            this.groupBox1.Text = "Dados específicos";
-
-            lblReferenciaModelo.AutoSize = true;
-            lblReferenciaModelo.Location = new Point(10, 24);
-            lblReferenciaModelo.Text = "Referência do modelo:";
-
-            this.txtReferenciaModelo.Location = new Point(165, 20);
-            this.txtReferenciaModelo.Name = "txtReferenciaModelo";
-            this.txtReferenciaModelo.Size = new Size(400, 20);
-
-            lblMarcaCarroceriaOnibus.AutoSize = true;
-            lblMarcaCarroceriaOnibus.Location = new Point(10, 51);
-            lblMarcaCarroceriaOnibus.Text = "Carroceria ônibus:";
-
-            this.txtMarcaCarroceriaOnibus.Location = new Point(165, 47);
-            this.txtMarcaCarroceriaOnibus.Name = "txtMarcaCarroceriaOnibus";
-            this.txtMarcaCarroceriaOnibus.Size = new Size(400, 20);
-            this.txtMarcaCarroceriaOnibus.TabIndex = 1;
-
-            lblModificacao.AutoSize = true;
-            lblModificacao.Location = new Point(10, 78);
-            lblModificacao.Text = "Modificação:";
-
-            this.txtModificacao.Location = new Point(165, 74);
-            this.txtModificacao.Multiline = true;
-            this.txtModificacao.Name = "txtModificacao";
-            this.txtModificacao.ScrollBars = ScrollBars.Vertical;
-            this.txtModificacao.Size = new Size(700, 160);
-            this.txtModificacao.TabIndex = 2;
 
             lblAdicionarProcedimento.AutoSize = true;
             lblAdicionarProcedimento.Location = new Point(10, 10);

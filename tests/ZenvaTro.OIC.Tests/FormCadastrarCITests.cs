@@ -210,6 +210,24 @@ namespace ZenvaTro.OIC.Tests
                 Tela.Clicar(C<Button>(form, "btnSalvar"));
                 Assert.Equal("", Erro(form, "txtObservacao"));
                 Assert.Equal("Selecione o inspetor.", Erro(form, "cmbInspetor"));
+
+                // Plate, moped identifier or new-vehicle invoice: one is enough. A measurement
+                // needs all its readings.
+                Aba(form, "tbpVeiculo");
+                C<MaskedTextBox>(form, "mskPlaca").Text = "";
+                Escolher(C<ComboBox>(form, "cmbTipoVeiculo"), "Automóvel");
+                form.ValidateChildren();
+                Aba(form, "tbpMedicao");
+                var leituras = C<DataGridView>(C<UserControl>(form, "medicoes1"), "grdMedicoes");
+                leituras[1, 0].Value = "1";
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+                Assert.Equal("Digite o número da Nota Fiscal de Compra do veículo Zero Km.", Erro(form, "txtNFVeiculo"));
+                Assert.Equal("Informe todas as leituras desta medição.", leituras.Rows[1].ErrorText);
+                Assert.Equal(1m, Inspecao(form).Opacidade.Media);
+                C<TextBox>(form, "txtIdentificadorCiclomotor").Text = "CICLO-1";
+                form.ValidateChildren();
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+                Assert.Equal("", Erro(form, "txtNFVeiculo"));
             }
         }
 
