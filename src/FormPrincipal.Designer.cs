@@ -32,6 +32,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuGLPFracionado = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarGLPNumeracao = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarCIPP = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEditarRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,7 +51,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             // 
             this.mnuRotinas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuLaudoSISLIT,
-            this.mnuGLPFracionado});
+            this.mnuGLPFracionado,
+            this.mnuRelatorioInspecao,
+            this.mnuEditarRelatorioInspecao});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -107,6 +111,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarCIPP.Text = "Consultar Certificados de Inspeção de Produtos Perigosos";
             this.mnuConsultarCIPP.Click += new System.EventHandler(this.mnuConsultarCIPP_Click);
             // 
+            // mnuRelatorioInspecao
+            // 
+            this.mnuRelatorioInspecao.Name = "mnuRelatorioInspecao";
+            this.mnuRelatorioInspecao.Size = new System.Drawing.Size(240, 22);
+            this.mnuRelatorioInspecao.Text = "Relatório de Inspeção";
+            this.mnuRelatorioInspecao.Click += new System.EventHandler(this.mnuRelatorioInspecao_Click);
+            // 
+            // mnuEditarRelatorioInspecao
+            // 
+            this.mnuEditarRelatorioInspecao.Name = "mnuEditarRelatorioInspecao";
+            this.mnuEditarRelatorioInspecao.Size = new System.Drawing.Size(240, 22);
+            this.mnuEditarRelatorioInspecao.Text = "Editar Relatório de Inspeção";
+            this.mnuEditarRelatorioInspecao.Click += new System.EventHandler(this.mnuEditarRelatorioInspecao_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -135,5 +153,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuGLPFracionado;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarGLPNumeracao;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarCIPP;
+        private System.Windows.Forms.ToolStripMenuItem mnuRelatorioInspecao;
+        private System.Windows.Forms.ToolStripMenuItem mnuEditarRelatorioInspecao;
     }
 }

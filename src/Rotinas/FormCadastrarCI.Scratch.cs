@@ -1,7 +1,0 @@
-namespace ZenvaTro.OIC.CertificadosITL.Rotinas
-{
-    public partial class FormCadastrarCI
-    {
-        private void InitializeComponent() { }
-    }
-}
