@@ -49,5 +49,6 @@ namespace ZenvaTro.OIC.Negocio
     {
         public Teste Teste { get; set; }
         public Enums.ResultadoTeste Resultado { get; set; }
+        public string Observacao { get; set; }
     }
 }

@@ -35,6 +35,11 @@ namespace ZenvaTro.OIC.Negocio
 
     public class TipoVeiculo : Entidade
     {
+        /// <summary>
+        /// Code of the motorcycle type.
+        /// </summary>
+        public const int MOTOCICLO = 10;
+
         public static List<TipoVeiculo> BuscarTodos()
         {
             return Ler<TipoVeiculo>();

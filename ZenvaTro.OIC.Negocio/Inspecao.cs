@@ -1,3 +1,5 @@
+using ZenvaTro.OIC.Negocio.Enums;
+
 namespace ZenvaTro.OIC.Negocio
 {
     /// <summary>
@@ -8,7 +10,13 @@ namespace ZenvaTro.OIC.Negocio
         public Cliente Proprietario { get; set; }
         public InspecaoOpacidade Opacidade { get; set; }
         public InspecaoAnaliseGases AnaliseGasesCL { get; set; }
-        public InspecaoAnaliseGases AnaliseGasesGNV { get; set; }
+        public InspecaoAnaliseGases AnaliseGasesGNV
+        {
+            get { return _analiseGasesGNV; }
+            set { _analiseGasesGNV = value; if (value != null) value.Tipo = TipoAnaliseGases.LeiturasGNV; }
+        }
+
+        private InspecaoAnaliseGases _analiseGasesGNV;
         public InspecaoFrenagem LinhaMecanizada { get; set; }
         public InspecaoFrenagem FrenagemMotocicleta { get; set; }
         public InspecaoFrenagem Frenometro { get; set; }
@@ -37,6 +45,11 @@ namespace ZenvaTro.OIC.Negocio
         public decimal HCMarchaLenta { get; set; }
         public decimal COMarchaLenta { get; set; }
         public decimal DiluicaoMarchaLenta { get; set; }
+        public TipoAnaliseGases Tipo { get; set; }
+        public decimal RotacaoMarchaAlta { get; set; }
+        public decimal HCMarchaAlta { get; set; }
+        public decimal COMarchaAlta { get; set; }
+        public decimal DiluicaoMarchaAlta { get; set; }
     }
 
     /// <summary>

@@ -30,6 +30,44 @@ namespace ZenvaTro.OIC.Negocio
             CalculaVencimento();
         }
 
+        /// <summary>
+        /// The RI of a CSV Novo with the CSV's vehicle, owner, measurements, GNV and accident data.
+        /// </summary>
+        public InspecaoCI(InspecaoCSVSerpro csv)
+            : this()
+        {
+            var ci = csv.CI;
+            Tipo = ci.TipoCI;
+            Veiculo = csv.Veiculo;
+            Proprietario = csv.Proprietario;
+            Opacidade = csv.Opacidade;
+            AnaliseGasesCL = csv.AnaliseGasesCL;
+            AnaliseGasesGNV = csv.AnaliseGasesGNV;
+            LinhaMecanizada = csv.LinhaMecanizada;
+            Frenometro = csv.Frenometro;
+            GNV = csv.GNV;
+            Sinistro = csv.Sinistro;
+            CodInspecaoMovel = csv.CodInspecaoMovel;
+            Reinspecao = csv.Reinspecao;
+            NumeroReinspecao = ci.NumeroReinspecao;
+            NumeroOS = csv.NumeroOS;
+            NumeroNF = csv.NumeroNF;
+            NumeroCSVNovo = csv.NumeroCSV;
+            RENAVAM = csv.RENAVAM;
+            DataInspecao = ci.DataInspecao;
+            DataEmissao = ci.DataEmissao;
+            DataVencimento = ci.DataVencimento;
+            Procedimentos = ci.Procedimentos;
+            DocumentosReferencia = ci.DocumentosReferencia;
+            Observacao = ci.Observacao;
+            CheckList = ci.Checklist;
+            EscopoAcreditacao = ci.EscopoAcreditacao;
+            Inspetor = ci.Inspetor;
+            ResponsavelTecnico = ci.ResponsavelTecnico;
+            TodosItensChecklist = ci.TodosItensChecklist;
+            Fotos = ci.Fotos ?? new List<Foto>();
+        }
+
         public int Codigo { get; set; }
         public TipoCI Tipo { get; set; }
         public int? CodInspecaoMovel { get; set; }

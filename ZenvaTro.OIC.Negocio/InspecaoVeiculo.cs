@@ -42,6 +42,13 @@ namespace ZenvaTro.OIC.Negocio
         /// </summary>
         public string NumeroNF { get; set; }
 
+        public Municipio Municipio { get; set; }
+
+        /// <summary>
+        /// Why PBT, CMT, load, power or displacement differ from what the BIN has.
+        /// </summary>
+        public string MotivoDivergenciaBIN { get; set; }
+
         /// <summary>
         /// When asked, the load capacity becomes PBT less the tare (tonnes), never below zero.
         /// </summary>

@@ -39,6 +39,12 @@ namespace ZenvaTro.OIC.Negocio
         public bool ValidarProximaRequalificacaoCilindros { get; set; }
 
         [JsonIgnore]
+        public string CertificadosComponentes
+        {
+            get { return string.Join(", ", Componentes.Select(c => c.CertificadoSBAC)); }
+        }
+
+        [JsonIgnore]
         public string NumeroSerieCilindros
         {
             get { return string.Join(", ", Cilindros.Select(c => c.NumeroSerie)); }

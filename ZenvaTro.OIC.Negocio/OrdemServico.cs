@@ -21,6 +21,12 @@ namespace ZenvaTro.OIC.Negocio
         public bool Fechada { get; set; }
 
         /// <summary>
+        /// The inspection procedures and reference documents the order calls for, if any.
+        /// </summary>
+        public string Procedimentos { get; set; }
+        public string DocumentosReferencia { get; set; }
+
+        /// <summary>
         /// The vehicle's orders, found by plate, chassis or moped identifier, the newest first; only
         /// the open ones when asked.
         /// </summary>

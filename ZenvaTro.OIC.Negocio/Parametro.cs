@@ -50,5 +50,10 @@ namespace ZenvaTro.OIC.Negocio
         /// The RI does not ask for the GNV pressure reducer.
         /// </summary>
         public bool SuprimirCAGNCI { get; set; }
+
+        /// <summary>
+        /// Code of the checklist of the CSV Novo.
+        /// </summary>
+        public int ChecklistCSVNovo { get; set; }
     }
 }

@@ -11,6 +11,13 @@ namespace ZenvaTro.OIC.Negocio
         public bool Inspetor { get; set; }
         public bool ResponsavelTecnico { get; set; }
 
+        /// <summary>
+        /// The user's code at UGC.
+        /// </summary>
+        public int? CodUGC { get; set; }
+        public string CPF { get; set; }
+        public string CREA { get; set; }
+
         public static List<Usuario> ListarUsuarioPortalInspetor()
         {
             return Ler<Usuario>().Where(u => u.Inspetor).ToList();

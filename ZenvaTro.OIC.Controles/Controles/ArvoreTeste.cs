@@ -30,7 +30,8 @@ namespace ZenvaTro.OIC.Controles.Controles
                 return NosTeste().Select(no => new InspecaoTeste
                 {
                     Teste = (Teste)no.Tag,
-                    Resultado = no.Checked ? ResultadoTeste.REPROVADO : ResultadoTeste.APROVADO
+                    Resultado = no.Checked ? ResultadoTeste.REPROVADO : ResultadoTeste.APROVADO,
+                    Observacao = no.ToolTipText
                 }).ToList();
             }
         }
@@ -94,8 +95,9 @@ namespace ZenvaTro.OIC.Controles.Controles
 
                         var noTeste = new TreeNode(teste.Descricao);
                         noTeste.Tag = teste;
-                        noTeste.Checked = testes != null && testes.Any(x => x != null && x.Teste != null
-                            && x.Teste.Codigo == teste.Codigo && x.Resultado == ResultadoTeste.REPROVADO);
+                        var resultado = testes?.FirstOrDefault(x => x != null && x.Teste != null && x.Teste.Codigo == teste.Codigo);
+                        noTeste.Checked = resultado != null && resultado.Resultado == ResultadoTeste.REPROVADO;
+                        noTeste.ToolTipText = resultado?.Observacao;
                         noItem.Nodes.Add(noTeste);
                     }
 
@@ -116,6 +118,30 @@ namespace ZenvaTro.OIC.Controles.Controles
                 treeView1.ExpandAll();
             }
             treeView1.EndUpdate();
+        }
+
+        /// <summary>
+        /// Checks the tests checked in the other tree, and only those.
+        /// </summary>
+        public void CopiarCheckeds(TreeView origem)
+        {
+            var marcados = new HashSet<int>(Descendentes(origem.Nodes).Where(no => no.Tag is Teste && no.Checked).Select(no => ((Teste)no.Tag).Codigo));
+            foreach (var no in NosTeste())
+            {
+                no.Checked = marcados.Contains(((Teste)no.Tag).Codigo);
+            }
+        }
+
+        /// <summary>
+        /// Each test takes the observation the same test has in the other tree.
+        /// </summary>
+        public void CopiarObservacoes(ArvoreTeste origem)
+        {
+            var observacoes = origem.Saida.GroupBy(t => t.Teste.Codigo).ToDictionary(g => g.Key, g => g.First().Observacao);
+            foreach (var no in NosTeste().Where(no => observacoes.ContainsKey(((Teste)no.Tag).Codigo)))
+            {
+                no.ToolTipText = observacoes[((Teste)no.Tag).Codigo];
+            }
         }
 
         // The test nodes of the tree, in order.

@@ -48,6 +48,39 @@ namespace ZenvaTro.OIC.Controles.Controles
         }
 
         /// <summary>
+        /// Shows the photos kept on this machine for the inspection of that code.
+        /// </summary>
+        /// <param name="fotos">Not used: the callers pass null.</param>
+        public void InicializaLocal(Certificado certificado, int codigo, object fotos, bool mostrarTodosTiposFotos)
+        {
+            var pasta = PastaLocal(certificado, codigo);
+            InicializaUGC(certificado, !Directory.Exists(pasta) ? null : Directory.GetFiles(pasta).OrderBy(f => f)
+                .Select(f => new Foto { Nome = Path.GetFileName(f), Conteudo = File.ReadAllBytes(f) }).ToList(), codigo, mostrarTodosTiposFotos);
+        }
+
+        /// <summary>
+        /// Keeps the photos on this machine for the inspection of that code, in place of earlier ones.
+        /// </summary>
+        public void SalvarFotoLocal(int codigo, Certificado certificado)
+        {
+            var pasta = PastaLocal(certificado, codigo);
+            if (Directory.Exists(pasta))
+            {
+                Directory.Delete(pasta, true);
+            }
+            Directory.CreateDirectory(pasta);
+            foreach (var foto in GetFotos())
+            {
+                File.WriteAllBytes(Path.Combine(pasta, Path.GetFileName(foto.Nome)), foto.Conteudo ?? new byte[0]);
+            }
+        }
+
+        private static string PastaLocal(Certificado certificado, int codigo)
+        {
+            return Path.Combine(Banco.Pasta, "fotos", "local", certificado.ToString(), codigo.ToString());
+        }
+
+        /// <summary>
         /// The photos shown, in order.
         /// </summary>
         public List<Foto> GetFotos()

@@ -27,7 +27,9 @@ namespace ZenvaTro.OIC.Controles.Controles
             { "AnaliseGasesGNV", "COMarchaLenta", "Gases (GNV): CO (%)" },
             { "AnaliseGasesGNV", "DiluicaoMarchaLenta", "Gases (GNV): diluição (%)" },
             { "Frenometro", "EficienciaDianteira", "Frenômetro: eficiência dianteira (%)" },
-            { "Frenometro", "EficienciaTraseira", "Frenômetro: eficiência traseira (%)" }
+            { "Frenometro", "EficienciaTraseira", "Frenômetro: eficiência traseira (%)" },
+            { "LinhaMecanizada", "EficienciaDianteira", "Linha mecanizada: eficiência dianteira (%)" },
+            { "LinhaMecanizada", "EficienciaTraseira", "Linha mecanizada: eficiência traseira (%)" }
         };
 
         private Inspecao _medicao;
@@ -43,6 +45,7 @@ namespace ZenvaTro.OIC.Controles.Controles
                 grdMedicoes.Rows.Add(Leituras[i, 2], null);
                 grdMedicoes.Rows[i].Visible = Leituras[i, 0] != "Frenometro";
             }
+            SetLinhaMecanizada(false);
         }
 
         public Inspecao Medicao
@@ -112,6 +115,40 @@ namespace ZenvaTro.OIC.Controles.Controles
                     linha.ErrorText = "Informe um número maior ou igual a zero.";
                 }
                 valido &= linha.ErrorText.Length == 0;
+            }
+            return valido;
+        }
+
+        /// <summary>
+        /// The mechanized line's brake readings are taken only where asked.
+        /// </summary>
+        public void SetLinhaMecanizada(bool ativo)
+        {
+            foreach (var linha in Linhas("LinhaMecanizada"))
+            {
+                linha.Visible = ativo;
+            }
+        }
+
+        /// <summary>
+        /// Validar, and a CSV needs the mechanized line's brake readings of a vehicle that is not a
+        /// two-wheeler, and the emissions (opacity or gases) when its engine was replaced (scope 1079).
+        /// </summary>
+        public bool ValidarSerpro(TipoVeiculo tipoVeiculo, bool escopo1079)
+        {
+            bool valido = Validar();
+            if (escopo1079 && new[] { "Opacidade", "AnaliseGasesCL", "AnaliseGasesGNV" }.All(g => Linhas(g).All(Vazia)))
+            {
+                Linhas("Opacidade")[0].ErrorText = "Informe a opacidade ou a análise de gases do motor.";
+                valido = false;
+            }
+            if (tipoVeiculo != null && !new[] { "Motocicleta", "Motoneta", "Ciclomotor" }.Contains(tipoVeiculo.Nome))
+            {
+                foreach (var linha in Linhas("LinhaMecanizada").Where(l => l.Visible && Vazia(l)))
+                {
+                    linha.ErrorText = "Informe esta leitura.";
+                    valido = false;
+                }
             }
             return valido;
         }

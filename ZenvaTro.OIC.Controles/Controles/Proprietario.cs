@@ -76,7 +76,8 @@ namespace ZenvaTro.OIC.Controles.Controles
             {
                 errorProvider1.SetError(txtCNPJ, "Digite um CNPJ válido.");
             }
-            return Controls.Cast<Control>().All(c => errorProvider1.GetError(c).Length == 0);
+            // Mono's GetError adds an error window to Controls, so they are copied first.
+            return Controls.Cast<Control>().ToList().All(c => errorProvider1.GetError(c).Length == 0);
         }
 
         private static string Texto(TextBox campo)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -50,6 +51,43 @@ namespace ZenvaTro.OIC.Controles.Formularios
         protected void bs_DataError(object sender, BindingManagerDataErrorEventArgs e)
         {
             System.Diagnostics.Trace.TraceWarning(e.Exception.Message);
+        }
+
+        /// <summary>
+        /// The text of a requirement's label, in bold and/or italics.
+        /// </summary>
+        protected void AlteraRotuloRequisito(Label rotulo, string texto, bool negrito, bool italico)
+        {
+            rotulo.Text = texto;
+            rotulo.Font = new Font(rotulo.Font, (negrito ? FontStyle.Bold : FontStyle.Regular) | (italico ? FontStyle.Italic : FontStyle.Regular));
+        }
+
+        /// <summary>
+        /// A requirement's label shows a warning when it is not met, an information sign when it is.
+        /// </summary>
+        protected void AlteraIconeRequisito(Label rotulo, bool alerta)
+        {
+            rotulo.Image = new Bitmap((alerta ? SystemIcons.Warning : SystemIcons.Information).ToBitmap(), 16, 16);
+            rotulo.ImageAlign = ContentAlignment.MiddleLeft;
+            rotulo.ForeColor = alerta ? Color.Firebrick : Color.DarkGreen;
+        }
+
+        /// <summary>
+        /// Paints the fields inside the container.
+        /// </summary>
+        protected void ColoreCampos(Control container, Color cor)
+        {
+            foreach (Control controle in container.Controls)
+            {
+                if (controle is TextBoxBase || controle is ComboBox || controle is NumericUpDown)
+                {
+                    controle.BackColor = cor;
+                }
+                else
+                {
+                    ColoreCampos(controle, cor);
+                }
+            }
         }
     }
 }

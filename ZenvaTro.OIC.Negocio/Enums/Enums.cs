@@ -9,7 +9,9 @@ namespace ZenvaTro.OIC.Negocio.Enums
         CIV,
         CIPP,
         CI,
-        ITL
+        ITL,
+        CSV,
+        CSVSerpro
     }
 
     public enum ResultadoTeste
@@ -39,6 +41,31 @@ namespace ZenvaTro.OIC.Negocio.Enums
         Pequena = 1,
         Media = 2,
         Grande = 3
+    }
+
+    /// <summary>
+    /// Kind of CSV issued through SENATRAN, given by its scopes: modification (COV), reassessment,
+    /// recovered from an accident, ANTT, GNV, CITV, accessibility of collective transport (CSVCICA). In
+    /// this order of precedence: a CSV of several scopes is of the last kind among them.
+    /// </summary>
+    public enum TipoCSVSerpro
+    {
+        COV,
+        Reavaliacao,
+        Sinistro,
+        ANTT,
+        CSVCIGNV,
+        CITV,
+        CSVCICA
+    }
+
+    /// <summary>
+    /// Exhaust gas analysis of the liquid fuel or of the GNV.
+    /// </summary>
+    public enum TipoAnaliseGases
+    {
+        LeiturasMarchaLenta,
+        LeiturasGNV
     }
 
     /// <summary>
@@ -86,6 +113,11 @@ namespace ZenvaTro.OIC.Negocio.Enums
                 { TipoMonta.Media, "Média monta" },
                 { TipoMonta.Grande, "Grande monta" }
             };
+        }
+
+        public static Dictionary<TipoMonta, string> TiposMonta()
+        {
+            return TiposMontaDisponiveis();
         }
     }
 }

@@ -33,6 +33,11 @@ namespace ZenvaTro.OIC.Tests
         public List<string> Mensagens { get; } = new List<string>();
 
         /// <summary>
+        /// How message boxes are answered: OK, or Yes to a question.
+        /// </summary>
+        public DialogResult Resposta { get; set; } = DialogResult.OK;
+
+        /// <summary>
         /// The next dialog that opens is handed to the action, which must close it. Message boxes
         /// are answered with OK and their text kept in Mensagens.
         /// </summary>
@@ -92,7 +97,7 @@ namespace ZenvaTro.OIC.Tests
             if (texto != null)
             {
                 Mensagens.Add((string)texto.GetValue(dialogo));
-                dialogo.DialogResult = DialogResult.OK;
+                dialogo.DialogResult = Resposta;
             }
             else if (_respostas.Count > 0)
             {
