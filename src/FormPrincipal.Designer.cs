@@ -32,6 +32,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuGLPFracionado = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarGLPNumeracao = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarCIPP = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEditarCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,7 +51,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             // 
             this.mnuRotinas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuLaudoSISLIT,
-            this.mnuGLPFracionado});
+            this.mnuGLPFracionado,
+            this.mnuCSVNovo,
+            this.mnuEditarCSVNovo});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -107,6 +111,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarCIPP.Text = "Consultar Certificados de Inspeção de Produtos Perigosos";
             this.mnuConsultarCIPP.Click += new System.EventHandler(this.mnuConsultarCIPP_Click);
             // 
+            // mnuCSVNovo
+            // 
+            this.mnuCSVNovo.Name = "mnuCSVNovo";
+            this.mnuCSVNovo.Size = new System.Drawing.Size(240, 22);
+            this.mnuCSVNovo.Text = "CSV Novo";
+            this.mnuCSVNovo.Click += new System.EventHandler(this.mnuCSVNovo_Click);
+            // 
+            // mnuEditarCSVNovo
+            // 
+            this.mnuEditarCSVNovo.Name = "mnuEditarCSVNovo";
+            this.mnuEditarCSVNovo.Size = new System.Drawing.Size(240, 22);
+            this.mnuEditarCSVNovo.Text = "Editar CSV Novo";
+            this.mnuEditarCSVNovo.Click += new System.EventHandler(this.mnuEditarCSVNovo_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -135,5 +153,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuGLPFracionado;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarGLPNumeracao;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarCIPP;
+        private System.Windows.Forms.ToolStripMenuItem mnuCSVNovo;
+        private System.Windows.Forms.ToolStripMenuItem mnuEditarCSVNovo;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using ZenvaTro.OIC.CertificadosITL.Relatorios;
 using ZenvaTro.OIC.CertificadosITL.Rotinas;
@@ -50,6 +51,37 @@ namespace ZenvaTro.OIC.CertificadosITL
         private void mnuConsultarCIPP_Click(object sender, EventArgs e)
         {
             Abrir(new FormRelatorioCIPP(false));
+        }
+
+        private void mnuCSVNovo_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarCSVNovo());
+        }
+
+        private void mnuEditarCSVNovo_Click(object sender, EventArgs e)
+        {
+            var numero = PedirNumero("Editar CSV Novo: número do CSV");
+            if (numero != null)
+            {
+                Abrir(new FormCadastrarCSVNovo(numero));
+            }
+        }
+
+        /// <summary>
+        /// Asks the number of the record to open; null when cancelled or left empty.
+        /// </summary>
+        private string PedirNumero(string titulo)
+        {
+            using (var prompt = new Form { Text = titulo, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(300, 80), MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+            {
+                var numero = new TextBox { Name = "txtNumero", Location = new Point(12, 12), Width = 276 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(132, 45) };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(213, 45) };
+                prompt.Controls.AddRange(new Control[] { numero, ok, cancelar });
+                prompt.AcceptButton = ok;
+                prompt.CancelButton = cancelar;
+                return prompt.ShowDialog(this) == DialogResult.OK && numero.Text.Trim().Length > 0 ? numero.Text.Trim() : null;
+            }
         }
     }
 }

@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Csharp.Biblioteca.Json;
 using UGC.Comum.Negocio;
 using UGC.Comum.Negocio.Dominio;
-using UGC.Comum.Uteis;
-using UGC.Comum.Uteis.Enumeracoes;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
@@ -17,14 +14,9 @@ using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Relatorios.Impressao;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Servicos.Denatran.DSOAutenticacao;
-using ZenvaTro.OIC.Servicos.Denatran.ServicosVistoriaV2;
-using ZenvaTro.OIC.Servicos.Denatran.TokenBIN;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis;
-using ReferenciaModeloVeiculo = ZenvaTro.OIC.Servicos.ReferenciaModeloVeiculo;
 using Enums = ZenvaTro.OIC.Negocio.Enums.Enums;
 
 #endregion
@@ -263,7 +255,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 				DataGridViewLinkColumn colImprimir = new DataGridViewLinkColumn
 				{
 					HeaderText = "Imprimir",
-					Text = "Imprimir",
 					ReadOnly = true
 				};
 
@@ -699,8 +690,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 		
 		private void CarregarReferenciaModelo()
 		{
-			// Approval means no test was marked MalFeito; an empty test list counts as approved.
-			bool aprovado = arvoreTeste1.Saida.All(x => x.Resultado != ResultadoTeste.MalFeito);
+			// Approval means no test was marked REPROVADO; an empty test list counts as approved.
+			bool aprovado = arvoreTeste1.Saida.All(x => x.Resultado != ResultadoTeste.REPROVADO);
 			_ci.CarregarReferenciaModelo(aprovado);
 			_ci.RecalcularVencimento(aprovado);
 			bsCI.ResetBindings(false);

@@ -7,16 +7,13 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.CertificadosITL.Impressoes;
-using ZenvaTro.OIC.CertificadosITL.Uteis;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Mensagens;
 using ZenvaTro.OIC.Controles.Web;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Relatorios;
-using ZenvaTro.OIC.Relatorios.Dados.LocalidadeMunicipio;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Uteis.exception;
 

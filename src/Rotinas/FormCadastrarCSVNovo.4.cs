@@ -6,12 +6,7 @@ using System.Windows.Forms;
 using System.Data.SqlTypes;
 
 using UGC.Comum.Negocio;
-using ZenvaTro.OIC.Controles.Util;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.ServicoWeb;
-using ZenvaTro.OIC.Controles.Garrevan.WS;
-using ZenvaTro.OIC.Controles.Garrevan.DataSets;
-using ZenvaTro.OIC.Controles.Garrevan.Rotinas;
 
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
@@ -690,7 +685,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             // data exists.
             if (_inspecao.ESinistro && _sinistro != null)
             {
-                if (_sinistro.Monta != TipoMonta.CONSTRUTOR)
+                if (_sinistro.Monta != TipoMonta.Media)
                 {
                     SinistroValido = false;
                     errorProvider1.SetError(this.cmbTipoMonta, "Selecione o tipo de monta.");

@@ -8,17 +8,12 @@ using System.Windows.Forms;
 
 using ZenvaTro.OIC.Servicos;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Constantes;
-using ZenvaTro.OIC.Controles.Widgets;
-using ZenvaTro.OIC.Uteis.UGC;
 
 using System.Linq;
 using ZenvaTro.OIC.CertificadosITL.Relatorios;
 using ZenvaTro.OIC.Uteis;
-using ZenvaTro.OIC.Uteis.Excecao;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.CertificadosITL.Mensagens;
 using ZenvaTro.OIC.Controles.Formularios;
 
 namespace ZenvaTro.OIC.CertificadosITL.Rotinas

@@ -1244,6 +1244,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 this.cmnUltimaRequalificacao,
                 this.cmnProximaRequalificacao,
                 this.cmnCapacidade});
+            this.grdCilindrosGNV.AllowUserToAddRows = false;
             this.grdCilindrosGNV.AutoGenerateColumns = false;
             this.grdCilindrosGNV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdCilindrosGNV.DataSource = this.bsCilindros;
@@ -1301,6 +1302,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 this.cmnMarcaModelo,
                 this.cmnNumeroSerieComponente,
                 this.cmnCertificadoSBAC});
+            this.grdComponentes.AllowUserToAddRows = false;
             this.grdComponentes.AutoGenerateColumns = false;
             this.grdComponentes.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdComponentes.DataSource = this.bsComponentesGNV;

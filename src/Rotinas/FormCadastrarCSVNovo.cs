@@ -5,18 +5,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using ZenvaTro.OIC.Controles.Adornos;
     using ZenvaTro.OIC.Controles.Controles;
     using ZenvaTro.OIC.Controles.Dialogos;
     using ZenvaTro.OIC.Controles.Formularios;
-    using ZenvaTro.OIC.Controles.Utils;
     using ZenvaTro.OIC.Negocio;
     using ZenvaTro.OIC.Negocio.Enums;
     using ZenvaTro.OIC.Negocio.Util;
-    using ZenvaTro.OIC.Relatorios.CertificadoSPLIT;
     using ZenvaTro.OIC.Uteis;
-    using ZenvaTro.OIC.Uteis.Extensions;
-    using ZenvaTro.OIC.Uteis.Relatorios;
 
     public partial class FormCadastrarCSVNovo : FormConfiguracao
     {
