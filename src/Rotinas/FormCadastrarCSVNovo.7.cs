@@ -71,6 +71,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             LimpaControles();
             InicializaObjeto();
             BindingControles();
+            // Like the RI's, the CSV's standard observations start with none chosen.
+            cmbObservacaoCSV.SelectedItem = null;
             ConfigurarAutoCompletar();
             _carregou = true;
             Icon = Tema.Instancia.Icone;

@@ -1357,6 +1357,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             label57.Location = new System.Drawing.Point(10, 23);
             label57.Text = "* Tipo de monta:";
             this.cmbTipoMonta.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bsSinistro, "Monta", true));
+            this.cmbTipoMonta.DataBindings["SelectedValue"].DataSourceNullValue = default(ZenvaTro.OIC.Negocio.Enums.TipoMonta);
             this.cmbTipoMonta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTipoMonta.Location = new System.Drawing.Point(130, 20);
             this.cmbTipoMonta.Name = "cmbTipoMonta";
