@@ -42,7 +42,7 @@ namespace ZenvaTro.OIC.Negocio
             {
                 throw new NegocioException("CSV nº " + numeroCSV + " não encontrado.");
             }
-            JsonConvert.PopulateObject(registro.ToString(), this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
+            JsonConvert.PopulateObject(registro.ToString(), this);
             var pasta = Path.Combine(Banco.Pasta, "fotos", Certificado.CSV.ToString(), CodigoInspecaoUGC.ToString());
             if (CI != null && Directory.Exists(pasta))
             {

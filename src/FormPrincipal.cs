@@ -60,7 +60,7 @@ namespace ZenvaTro.OIC.CertificadosITL
 
         private void mnuEditarCSVNovo_Click(object sender, EventArgs e)
         {
-            var numero = PedirNumero("Editar CSV Novo: número do CSV");
+            var numero = PedirNumero("Editar CSV Novo");
             if (numero != null)
             {
                 Abrir(new FormCadastrarCSVNovo(numero));
@@ -74,10 +74,11 @@ namespace ZenvaTro.OIC.CertificadosITL
         {
             using (var prompt = new Form { Text = titulo, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(300, 80), MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
             {
-                var numero = new TextBox { Name = "txtNumero", Location = new Point(12, 12), Width = 276 };
+                var rotulo = new Label { Text = "Número:", Location = new Point(12, 15), AutoSize = true };
+                var numero = new TextBox { Name = "txtNumero", Location = new Point(70, 12), Width = 218 };
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(132, 45) };
                 var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(213, 45) };
-                prompt.Controls.AddRange(new Control[] { numero, ok, cancelar });
+                prompt.Controls.AddRange(new Control[] { rotulo, numero, ok, cancelar });
                 prompt.AcceptButton = ok;
                 prompt.CancelButton = cancelar;
                 return prompt.ShowDialog(this) == DialogResult.OK && numero.Text.Trim().Length > 0 ? numero.Text.Trim() : null;

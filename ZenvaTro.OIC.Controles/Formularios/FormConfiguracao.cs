@@ -63,12 +63,16 @@ namespace ZenvaTro.OIC.Controles.Formularios
         }
 
         /// <summary>
-        /// A requirement's label shows a warning when it is not met, an information sign when it is.
+        /// A requirement's label shows a warning when it is not met, an information sign when it is,
+        /// left of its text.
         /// </summary>
         protected void AlteraIconeRequisito(Label rotulo, bool alerta)
         {
             rotulo.Image = new Bitmap((alerta ? SystemIcons.Warning : SystemIcons.Information).ToBitmap(), 16, 16);
             rotulo.ImageAlign = ContentAlignment.MiddleLeft;
+            rotulo.TextAlign = ContentAlignment.MiddleRight;
+            rotulo.AutoSize = false;
+            rotulo.Size = new Size(TextRenderer.MeasureText(rotulo.Text, rotulo.Font).Width + 22, 18);
             rotulo.ForeColor = alerta ? Color.Firebrick : Color.DarkGreen;
         }
 

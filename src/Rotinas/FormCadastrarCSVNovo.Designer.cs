@@ -411,7 +411,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.txtChassiConsulta.TabIndex = 1;
             this.txtChassiConsulta.TextChanged += new System.EventHandler(this.txtChassiConsulta_TextChanged);
             this.lblChassiDigitado.AutoSize = true;
-            this.lblChassiDigitado.Location = new System.Drawing.Point(816, 15);
+            this.lblChassiDigitado.Location = new System.Drawing.Point(832, 15);
             this.lblChassiDigitado.Name = "lblChassiDigitado";
             this.lblChassiDigitado.Text = "0 digitos informados";
             label2.AutoSize = true;
@@ -1151,6 +1151,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.txtNumeroCAGN.Name = "txtNumeroCAGN";
             this.txtNumeroCAGN.Size = new System.Drawing.Size(100, 20);
             this.txtNumeroCAGN.TabIndex = 0;
+            this.txtNumeroCAGN.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsGNV, "NumeroCAGN", true));
             this.txtNumeroCAGN.Leave += new System.EventHandler(this.txtNumeroCAGN_Leave);
             this.btnBuscarCAGN.BackgroundImage = global::ZenvaTro.OIC.CertificadosITL.Properties.Resources.busca;
             this.btnBuscarCAGN.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;

@@ -640,9 +640,9 @@ namespace ZenvaTro.OIC.Tests
             {
                 var form = new FormCadastrarCSVNovo();
                 form.Show();
-                Preencher(tela, form, Gol, 1002);
+                Preencher(tela, form, Gol, 1001);
                 PreencherRI(form, "Segurança veicular");
-                Enviar(tela, form, 1);
+                Enviar(tela, form, 2);
                 var numero = Inspecao(form).NumeroCSV;
                 var edicao = new FormCadastrarCSVNovo(numero);
                 edicao.Show();
@@ -657,13 +657,14 @@ namespace ZenvaTro.OIC.Tests
                 No(edicao, "arvoreTeste1", "Freios, suspensão e direção").Checked = false;
                 No(edicao, "arvoreTestesCI", "Freios, suspensão e direção").Checked = false;
                 Digitar(edicao, "txtObservacaoCSV", "Retificado.");
-                Enviar(tela, edicao, 1);
+                Enviar(tela, edicao, 2);
 
                 Assert.Equal(new[] { "Verifique o preenchimento do formulário!" }, tela.Mensagens);
                 Assert.True(edicao.IsDisposed);
                 var csvs = Armazem.Ler<CSVSenatran>("csvs");
                 Assert.Equal(2, csvs.Count);
                 Assert.Equal("Retificado.", csvs.Single(c => c.Numero == numero).Observacao);
+                Assert.Equal("FB-1", Inspecao(edicao).GNV.Cilindros.Single().NumeroSerie);
             }
         }
     }
