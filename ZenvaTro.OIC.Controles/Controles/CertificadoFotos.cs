@@ -89,21 +89,27 @@ namespace ZenvaTro.OIC.Controles.Controles
         }
 
         /// <summary>
-        /// Writes the photos in the folder of the certificate kind and inspection code; returns the files written.
+        /// Writes the photos in the folder of the certificate kind and inspection code; returns the
+        /// photos that could not be written, with why.
         /// </summary>
         public List<string> SalvarFoto(int codigo)
         {
             var pasta = Path.Combine(Banco.Pasta, "fotos", _certificado.ToString(), codigo.ToString());
             Directory.CreateDirectory(pasta);
 
-            var arquivos = new List<string>();
+            var erros = new List<string>();
             foreach (var foto in GetFotos())
             {
-                var arquivo = Path.Combine(pasta, Path.GetFileName(foto.Nome));
-                File.WriteAllBytes(arquivo, foto.Conteudo ?? new byte[0]);
-                arquivos.Add(arquivo);
+                try
+                {
+                    File.WriteAllBytes(Path.Combine(pasta, Path.GetFileName(foto.Nome)), foto.Conteudo ?? new byte[0]);
+                }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+                {
+                    erros.Add(foto.Nome + ": " + e.Message);
+                }
             }
-            return arquivos;
+            return erros;
         }
 
         /// <summary>

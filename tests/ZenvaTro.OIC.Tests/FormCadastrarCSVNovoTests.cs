@@ -260,6 +260,7 @@ namespace ZenvaTro.OIC.Tests
                 form.Show();
                 Preencher(tela, form, Onibus, 1001, 1006, 1007, 1008);
                 PreencherRI(form, "Finalidade especial - transporte urbano");
+                C<CertificadoFotos>(form, "ucFotosCI").InicializaUGC(Negocio.Enums.Certificado.CSV, new[] { new Foto { Nome = "frente.jpg", Conteudo = new byte[] { 1 } } }.ToList(), 0, true);
                 tela.EscolherPasta(tela.Pasta);
                 var impressos = new System.Collections.Generic.List<string>();
                 for (int i = 0; i < 5; i++)
@@ -272,6 +273,7 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Empty(tela.Mensagens);
                 Assert.Equal(new[] { "Imprimir Relatório de Inspeção", "Imprimir Selo GNV", "Imprimir Selo de inspeção - transporte urbano", "Imprimir CITV", "Imprimir laudo da ANTT" }, impressos);
                 Assert.Equal(Inspecao(form).CIFinal.Codigo, Inspecao(form).CodigoInspecaoUGC);
+                Assert.True(File.Exists(Path.Combine(tela.Pasta, "fotos", "CSV", Inspecao(form).CodigoInspecaoUGC.ToString(), "frente.jpg")));
             }
         }
 
