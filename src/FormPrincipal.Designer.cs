@@ -34,6 +34,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuConsultarCIPP = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEditarRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEditarCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -53,7 +55,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuLaudoSISLIT,
             this.mnuGLPFracionado,
             this.mnuRelatorioInspecao,
-            this.mnuEditarRelatorioInspecao});
+            this.mnuEditarRelatorioInspecao,
+            this.mnuCSVNovo,
+            this.mnuEditarCSVNovo});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -125,6 +129,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuEditarRelatorioInspecao.Text = "Editar Relatório de Inspeção";
             this.mnuEditarRelatorioInspecao.Click += new System.EventHandler(this.mnuEditarRelatorioInspecao_Click);
             // 
+            // mnuCSVNovo
+            // 
+            this.mnuCSVNovo.Name = "mnuCSVNovo";
+            this.mnuCSVNovo.Size = new System.Drawing.Size(240, 22);
+            this.mnuCSVNovo.Text = "CSV Novo";
+            this.mnuCSVNovo.Click += new System.EventHandler(this.mnuCSVNovo_Click);
+            // 
+            // mnuEditarCSVNovo
+            // 
+            this.mnuEditarCSVNovo.Name = "mnuEditarCSVNovo";
+            this.mnuEditarCSVNovo.Size = new System.Drawing.Size(240, 22);
+            this.mnuEditarCSVNovo.Text = "Editar CSV Novo";
+            this.mnuEditarCSVNovo.Click += new System.EventHandler(this.mnuEditarCSVNovo_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -155,5 +173,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarCIPP;
         private System.Windows.Forms.ToolStripMenuItem mnuRelatorioInspecao;
         private System.Windows.Forms.ToolStripMenuItem mnuEditarRelatorioInspecao;
+        private System.Windows.Forms.ToolStripMenuItem mnuCSVNovo;
+        private System.Windows.Forms.ToolStripMenuItem mnuEditarCSVNovo;
     }
 }

@@ -67,7 +67,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             {
                 return;
             }
-            var inspecao = InspecaoCI.Obter(numero.Value);
+            int codigo;
+            var inspecao = int.TryParse(numero, out codigo) ? InspecaoCI.Obter(codigo) : null;
             if (inspecao == null)
             {
                 Dialogo.MostraAlerta("Relatório de Inspeção " + numero + " não encontrado.");
@@ -76,11 +77,24 @@ namespace ZenvaTro.OIC.CertificadosITL
             Abrir(new FormCadastrarCI(inspecao));
         }
 
+        private void mnuCSVNovo_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarCSVNovo());
+        }
+
+        private void mnuEditarCSVNovo_Click(object sender, EventArgs e)
+        {
+            var numero = PedirNumero("Editar CSV Novo", "Número do CSV:");
+            if (numero != null)
+            {
+                Abrir(new FormCadastrarCSVNovo(numero));
+            }
+        }
+
         /// <summary>
-        /// Asks the number of a saved record in a small prompt; null when cancelled, 0 when what
-        /// was typed is not a number.
+        /// Asks the number of a saved record in a small prompt; null when cancelled or left empty.
         /// </summary>
-        private int? PedirNumero(string titulo, string rotulo)
+        private string PedirNumero(string titulo, string rotulo)
         {
             using (var prompt = new Form { Text = titulo, ClientSize = new Size(330, 75), FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
             {
@@ -90,12 +104,7 @@ namespace ZenvaTro.OIC.CertificadosITL
                 prompt.Controls.AddRange(new Control[] { new Label { Text = rotulo, Location = new Point(12, 15), AutoSize = true }, numero, ok, cancelar });
                 prompt.AcceptButton = ok;
                 prompt.CancelButton = cancelar;
-                if (prompt.ShowDialog(this) != DialogResult.OK)
-                {
-                    return null;
-                }
-                int valor;
-                return int.TryParse(numero.Text.Trim(), out valor) ? valor : 0;
+                return prompt.ShowDialog(this) == DialogResult.OK && numero.Text.Trim().Length > 0 ? numero.Text.Trim() : null;
             }
         }
     }
