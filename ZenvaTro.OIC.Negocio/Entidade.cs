@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZenvaTro.OIC.Negocio.Persistencia;
 
 namespace ZenvaTro.OIC.Negocio
@@ -44,6 +45,11 @@ namespace ZenvaTro.OIC.Negocio
         {
             return Ler<TipoVeiculo>();
         }
+
+        public static TipoVeiculo Obter(int codigo)
+        {
+            return BuscarTodos().FirstOrDefault(x => x.Codigo == codigo);
+        }
     }
 
     public class Especie : Entidade
@@ -51,6 +57,11 @@ namespace ZenvaTro.OIC.Negocio
         public static List<Especie> BuscarTodos()
         {
             return Ler<Especie>();
+        }
+
+        public static Especie Obter(int codigo)
+        {
+            return BuscarTodos().FirstOrDefault(x => x.Codigo == codigo);
         }
     }
 
@@ -76,6 +87,11 @@ namespace ZenvaTro.OIC.Negocio
         {
             return Ler<Carrocaria>();
         }
+
+        public static Carrocaria Obter(int codigo)
+        {
+            return BuscarTodos().FirstOrDefault(x => x.Codigo == codigo);
+        }
     }
 
     public class CategoriaVeiculo : Entidade
@@ -91,6 +107,11 @@ namespace ZenvaTro.OIC.Negocio
         public static List<MarcaModelo> BuscarTodos()
         {
             return Ler<MarcaModelo>();
+        }
+
+        public static MarcaModelo Obter(int codigo)
+        {
+            return BuscarTodos().FirstOrDefault(x => x.Codigo == codigo);
         }
     }
 

@@ -15,6 +15,11 @@ namespace ZenvaTro.OIC.Controles.Formularios
         }
 
         /// <summary>
+        /// Whether an acceptance is to be sent; the moped CSV screen clears it when it opens.
+        /// </summary>
+        public static bool EnviaAceite { get; set; }
+
+        /// <summary>
         /// Runs the action with its message on screen; exceptions go on to the caller.
         /// </summary>
         protected void ExecutaMetodo(string mensagem, Action metodo)

@@ -11,7 +11,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
         CI,
         ITL,
         CSV,
-        CSVSerpro
+        CSVSerpro,
+        CertificadoInspecao
     }
 
     public enum ResultadoTeste

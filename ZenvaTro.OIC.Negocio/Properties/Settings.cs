@@ -19,5 +19,34 @@ namespace ZenvaTro.OIC.Negocio.Properties
         {
             get { return 1090; }
         }
+
+        /// <summary>
+        /// What a new moped CSV starts with: make/model, species (Passageiro), body (Não aplicável),
+        /// vehicle type and CSV scope.
+        /// </summary>
+        public int CodMarcaModeloCiclomotor
+        {
+            get { return 100601; }
+        }
+
+        public int CodEspeciePassageiro
+        {
+            get { return 1; }
+        }
+
+        public int CodCarrocariaNA
+        {
+            get { return 999; }
+        }
+
+        public int CodTipoVeiculoCiclomotor
+        {
+            get { return 2; }
+        }
+
+        public int CodEscopoCiclomotor
+        {
+            get { return 1009; }
+        }
     }
 }
