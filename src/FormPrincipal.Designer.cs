@@ -36,6 +36,8 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuEditarRelatorioInspecao = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEditarCSVNovo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCSVCiclomotor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEdicaoCSVCiclomotor = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -57,7 +59,9 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuRelatorioInspecao,
             this.mnuEditarRelatorioInspecao,
             this.mnuCSVNovo,
-            this.mnuEditarCSVNovo});
+            this.mnuEditarCSVNovo,
+            this.mnuCSVCiclomotor,
+            this.mnuEdicaoCSVCiclomotor});
             this.mnuRotinas.Name = "mnuRotinas";
             this.mnuRotinas.Size = new System.Drawing.Size(60, 20);
             this.mnuRotinas.Text = "Rotinas";
@@ -143,6 +147,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             this.mnuEditarCSVNovo.Text = "Editar CSV Novo";
             this.mnuEditarCSVNovo.Click += new System.EventHandler(this.mnuEditarCSVNovo_Click);
             // 
+            // mnuCSVCiclomotor
+            // 
+            this.mnuCSVCiclomotor.Name = "mnuCSVCiclomotor";
+            this.mnuCSVCiclomotor.Size = new System.Drawing.Size(240, 22);
+            this.mnuCSVCiclomotor.Text = "CSV - Ciclomotor";
+            this.mnuCSVCiclomotor.Click += new System.EventHandler(this.mnuCSVCiclomotor_Click);
+            // 
+            // mnuEdicaoCSVCiclomotor
+            // 
+            this.mnuEdicaoCSVCiclomotor.Name = "mnuEdicaoCSVCiclomotor";
+            this.mnuEdicaoCSVCiclomotor.Size = new System.Drawing.Size(240, 22);
+            this.mnuEdicaoCSVCiclomotor.Text = "Edição de CSV - Ciclomotor";
+            this.mnuEdicaoCSVCiclomotor.Click += new System.EventHandler(this.mnuEdicaoCSVCiclomotor_Click);
+            // 
             // FormPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -175,5 +193,7 @@ namespace ZenvaTro.OIC.CertificadosITL
         private System.Windows.Forms.ToolStripMenuItem mnuEditarRelatorioInspecao;
         private System.Windows.Forms.ToolStripMenuItem mnuCSVNovo;
         private System.Windows.Forms.ToolStripMenuItem mnuEditarCSVNovo;
+        private System.Windows.Forms.ToolStripMenuItem mnuCSVCiclomotor;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdicaoCSVCiclomotor;
     }
 }

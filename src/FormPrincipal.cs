@@ -91,6 +91,20 @@ namespace ZenvaTro.OIC.CertificadosITL
             }
         }
 
+        private void mnuCSVCiclomotor_Click(object sender, EventArgs e)
+        {
+            Abrir(new FormCadastrarCSVCiclomotor());
+        }
+
+        private void mnuEdicaoCSVCiclomotor_Click(object sender, EventArgs e)
+        {
+            var numero = PedirNumero("Edição de CSV - Ciclomotor", "Número do CSV:");
+            if (numero != null)
+            {
+                Abrir(new FormCadastrarCSVCiclomotor(numero));
+            }
+        }
+
         /// <summary>
         /// Asks the number of a saved record in a small prompt; null when cancelled or left empty.
         /// </summary>

@@ -924,6 +924,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.label6.Location = new System.Drawing.Point(10, 300);
             this.label6.Name = "label6";
             this.label6.Text = "Referência do modelo:";
+            this.txtReferenciaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsCI, "ReferenciaModelo", true));
             this.txtReferenciaModelo.Location = new System.Drawing.Point(160, 296);
             this.txtReferenciaModelo.Name = "txtReferenciaModelo";
             this.txtReferenciaModelo.Size = new System.Drawing.Size(610, 20);

@@ -220,7 +220,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
     }
 
     private void FormCadastrarCSV_FormClosing(object sender, FormClosingEventArgs e) {
-      Relatorios.Viewer.Close(rptViewerCI);
+      OIC.Relatorios.Viewer.Close(rptViewerCI);
     }
 
     /// <summary>
@@ -570,6 +570,20 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
       // Refreshes the displayed values without a schema change after the business object alters
       // the manufacture year.
       bsInspecao.ResetBindings(false);
+    }
+
+    private void MarcaCI() {
+      grpCI.Enabled = chkCI.Checked;
+
+      if (chkCI.Checked) {
+        ActiveControl = dtpEmissaoCI;
+        // Ticking the box attaches the form's certificate object; unticking detaches it,
+        // while _ci still keeps its data for a later tick.
+        _inspecao.CI = _ci;
+      }
+      else {
+        _inspecao.CI = null;
+      }
     }
     #endregion
   }
