@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Relatorios;
 
@@ -7,19 +6,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Impressoes
     /// <summary>
     /// Shows the CIPP's report, from which it is printed.
     /// </summary>
-    public partial class FormImprimirCIPP : Form
+    public class FormImprimirCIPP : FormImprimir
     {
         /// <param name="configuracao">Not used: the only caller passes null.</param>
         public FormImprimirCIPP(InspecaoCIPP inspecao, object configuracao)
         {
-            InitializeComponent();
-            new RelatorioCIPP(inspecao, rptViewerCIPP);
-            Viewer.Show(rptViewerCIPP);
-        }
-
-        private void FormImprimirCIPP_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Viewer.Close(rptViewerCIPP);
+            Text = "Imprimir CIPP";
+            new RelatorioCIPP(inspecao, rptViewer);
         }
     }
 }

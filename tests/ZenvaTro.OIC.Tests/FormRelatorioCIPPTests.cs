@@ -195,7 +195,7 @@ namespace ZenvaTro.OIC.Tests
                 string relatorio = null;
                 tela.Responder(dialogo =>
                 {
-                    relatorio = C<ReportViewer>(dialogo, "rptViewerCIPP").Text;
+                    relatorio = C<ReportViewer>(dialogo, "rptViewer").Text;
                     dialogo.Close();
                 });
 
