@@ -152,6 +152,8 @@ namespace ZenvaTro.OIC.Tests
                 var foto = Path.Combine(tela.Pasta, "frente.jpg");
                 Directory.CreateDirectory(tela.Pasta);
                 new Bitmap(40, 30).Save(foto, ImageFormat.Jpeg);
+                // Mono's file dialog opens on the desktop folder and refuses every file while it doesn't exist.
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 tela.Responder(dialogo =>
                 {
                     var arquivos = Campo(dialogo, "owner");
