@@ -154,12 +154,12 @@ namespace ZenvaTro.OIC.Controles.Controles
         }
 
         /// <summary>
-        /// The tare weighed in daN, in tonnes (1 t = 98.0665 daN), goes to the tare field unless it
+        /// The tare weighed in daN, in tonnes (1 t = 980.665 daN), goes to the tare field unless it
         /// is above the PBT; returns the tare.
         /// </summary>
         public decimal ConverteTara(NumericUpDownEx tara, NumericUpDownEx pbt, NumericUpDownEx taraDaN)
         {
-            var toneladas = Math.Round(taraDaN.Value / 98.0665m, tara.DecimalPlaces);
+            var toneladas = Math.Round(taraDaN.Value / 980.665m, tara.DecimalPlaces);
             if (pbt.Value > 0 && toneladas > pbt.Value)
             {
                 Dialogo.MostraAlerta(string.Format("A tara de {0} t é maior que o PBT.", toneladas));

@@ -305,7 +305,7 @@ namespace ZenvaTro.OIC.Tests
                 Tela.Clicar(C<Button>(form, "btnMarcaModelo"));
 
                 C<NumericUpDown>(form, "nudPBT").Value = 1.5m;
-                C<NumericUpDown>(form, "txtDanTara").Value = 98.07m;
+                C<NumericUpDown>(form, "txtDanTara").Value = 980.67m;
                 form.ValidateChildren();
                 Tela.Clicar(C<Button>(form, "ConverterTara"));
                 Assert.Equal(1m, C<NumericUpDown>(form, "nudTara").Value);

@@ -391,7 +391,7 @@ namespace ZenvaTro.OIC.Tests
                 form.ValidateChildren();
                 Clicar(form, "btnCopiarObservacaoCSV");
                 Clicar(form, "btnCalcularCapacidadeCarga");
-                C<NumericUpDown>(form, "txtDanTara").Value = 98;
+                C<NumericUpDown>(form, "txtDanTara").Value = 980.67m;
                 Clicar(form, "ConverterTara");
 
                 Assert.Equal(new[] { "Veículo não identificado por placa ou chassi!" }, tela.Mensagens);
