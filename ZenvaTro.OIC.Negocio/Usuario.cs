@@ -18,6 +18,25 @@ namespace ZenvaTro.OIC.Negocio
         public string CPF { get; set; }
         public string CREA { get; set; }
 
+        /// <summary>
+        /// A user given by its UGC code alone (a previous inspection's inspector) is the user with
+        /// that code.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var outro = obj as Usuario;
+            if (outro != null && CodUGC.HasValue && (Codigo == 0 || outro.Codigo == 0))
+            {
+                return outro.CodUGC == CodUGC;
+            }
+            return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return CodUGC ?? Codigo;
+        }
+
         public static List<Usuario> ListarUsuarioPortalInspetor()
         {
             return Ler<Usuario>().Where(u => u.Inspetor).ToList();

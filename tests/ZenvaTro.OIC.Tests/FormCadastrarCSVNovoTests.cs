@@ -464,7 +464,8 @@ namespace ZenvaTro.OIC.Tests
                     using (var form = new FormCadastrarCSVNovo())
                     {
                         form.Show();
-                        Digitar(form, "chkCI", "x", "txtPlacaConsulta", placa, "chkReinspecao", "x");
+                        Digitar(form, "txtPlacaConsulta", placa, "chkCI", "x");
+                        C<CheckBox>(form, "chkReinspecao").CheckState = CheckState.Checked;
                         if (placa == "ABC1234")
                         {
                             Assert.Equal("Bruno Alves", C<ComboBox>(form, "cmbInspetor").Text);
@@ -473,6 +474,9 @@ namespace ZenvaTro.OIC.Tests
                             Assert.Equal("RI-77120", Inspecao(form).CI.NumeroReinspecao);
                             Assert.Equal("MARIA APARECIDA DOS SANTOS", Inspecao(form).Proprietario.Nome);
                             Assert.Equal(0.97m, Inspecao(form).Veiculo.Tara);
+                            C<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                            Assert.Equal("Bruno Alves", C<ComboBox>(form, "cmbInspetor").Text);
+                            Assert.Equal(9003, Inspecao(form).CI.Inspetor.CodUGC);
                         }
                     }
                 }
