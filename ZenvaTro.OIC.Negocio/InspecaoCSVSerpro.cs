@@ -139,10 +139,13 @@ namespace ZenvaTro.OIC.Negocio
         [JsonIgnore]
         public Action MetodoAnoFabricacaoInterface { get; set; }
 
+        /// <summary>
+        /// The highest kind among the scopes; CITV only while the CITV record is the one attached.
+        /// </summary>
         [JsonIgnore]
         public TipoCSVSerpro Tipo
         {
-            get { return Escopos.Select(e => e.TipoCSV).DefaultIfEmpty().Max(); }
+            get { return Escopos.Select(e => e.TipoCSV).Where(t => t != TipoCSVSerpro.CITV || CITV != null).DefaultIfEmpty().Max(); }
         }
 
         [JsonIgnore]

@@ -579,14 +579,18 @@ namespace ZenvaTro.OIC.Tests
                 Digitar(form, "cbxInspetorPortal", "");
                 Clicar(form, "btnSalvarUGC");
                 novo.Show();
-                Escopos(novo, 1002);
+                Escopos(novo, 1001, 1006);
                 Digitar(novo, "txtChassiConsulta", Gol[0]);
                 Clicar(novo, "btnSalvarUGC");
+                Assert.Equal("", Erro(novo, "txtNumeroCITV"));
+                Escopos(novo, 1006);
+                Clicar(novo, "btnSalvarUGC");
 
-                Assert.Equal(new[] { "Verifique o preenchimento do formulário!", "Verifique o preenchimento do formulário!" }, tela.Mensagens);
+                Assert.Equal(Enumerable.Repeat("Verifique o preenchimento do formulário!", 3), tela.Mensagens);
                 Assert.Equal("Selecione o inspetor.", Erro(form, "cbxInspetorPortal"));
                 Assert.Equal("tbpProprietario", Aba(form));
                 Assert.Equal("Consulte os dados do veículo na BIN.", Erro(novo, "btnDadosOriginais"));
+                Assert.Equal("Digite o número do CITV, que é obrigatório para o tipo de inspeção CITV.", Erro(novo, "txtNumeroCITV"));
                 Assert.Equal("tbpVeiculo", Aba(novo));
                 Assert.Single(Armazem.Ler<CSVSenatran>("csvs"));
             }
