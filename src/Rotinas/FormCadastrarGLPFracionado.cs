@@ -182,8 +182,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			foreach (Control item in listaControles)
 			{
 				// For CIPP on a non-"Caminhonete" type these fields are disabled, which also
-				// exempts the combo boxes among them from the required checks in
-				// ValidarCaracteristicasVeiculo.
+				// exempts them from the required checks in ValidarCaracteristicasVeiculo.
 				item.Enabled = !(rbtCIPP.Checked && GambetaGLP());
 			}
 		}
@@ -535,21 +534,19 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			}
 
 
-			// UF and the two year fields are checked even when disabled; unlike the combos above
-			// they have no Enabled exemption.
-			if (cmbUFVeiculo.SelectedItem == null)
+			if (cmbUFVeiculo.SelectedItem == null && cmbUFVeiculo.Enabled)
 			{
 				valido = false;
 				errorProvider1.SetError(cmbUFVeiculo, "Selecione a UF do veículo.");
 			}
 
-			if (nudAnoModelo.Value == 0m)
+			if (nudAnoModelo.Value == 0m && nudAnoModelo.Enabled)
 			{
 				valido = false;
 				errorProvider1.SetError(nudAnoModelo, "Digite o ano do modelo.");
 			}
 
-			if (nudAnoFabricacao.Value == 0m)
+			if (nudAnoFabricacao.Value == 0m && nudAnoFabricacao.Enabled)
 			{
 				valido = false;
 				errorProvider1.SetError(nudAnoFabricacao, "Digite o ano de fabricação.");

@@ -108,6 +108,32 @@ namespace ZenvaTro.OIC.Tests
         }
 
         [Fact]
+        public void SalvarCIPPDeCaminhaoNaoExigeAsCaracteristicasDesabilitadas()
+        {
+            using (var tela = new Tela())
+            {
+                var form = new FormCadastrarGLPFracionado();
+                form.Show();
+                Digitar(form, "rbtCIPP", "", "txtNumeroDocumentoUGC", "20456");
+                Clicar(form, "btnBuscarInspecaoAnterior");
+                Digitar(form, "cmbTipo", "Caminhão", "txtNumeroDocumento", "1112", "cmbInspetor", "Carlos Pereira", "cmbResponsavelTecnico", "Ana Ribeiro",
+                    "cmbEscopoAcreditacao", "Produtos perigosos - GLP fracionado", "cmbTipoEquipamento", "Gaiola", "txtNomeFabricante", "GAIOLAS SUL", "txtNumeroEquipamento", "G-77");
+                tela.Responder(dialogo =>
+                {
+                    Digitar((Form)dialogo, "txtCliente", "ANTONIO FERREIRA NETO", "txtNumeroNF", "5121", "nudValor", "180");
+                    C<Button>(dialogo, "btnSalvar").PerformClick();
+                });
+                Clicar(form, "btnBuscarOS");
+                Fotos(form, "gaiola.jpg");
+
+                Clicar(form, "btnSalvar");
+
+                Assert.Equal(new[] { "Inspeção GLP salva com sucesso." }, tela.Mensagens);
+                Assert.Equal("Caminhão", Salvas().Single().Veiculo.Tipo.Nome);
+            }
+        }
+
+        [Fact]
         public void SalvarComErrosMarcaOsCamposMostraAPrimeiraAbaComErroENaoGuarda()
         {
             using (var tela = new Tela())
@@ -120,6 +146,7 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Equal("tbpVeiculo", Aba(form));
                 Assert.Equal("Digite uma Placa contendo apenas letras e números.", Erro(form, "mskPlaca"));
                 Assert.Equal("Informe a Marca e Modelo do veículo", Erro(form, "txtMarcaModelo"));
+                Assert.Equal("Digite o ano de fabricação.", Erro(form, "nudAnoFabricacao"));
                 Assert.Equal("Selecione o inspetor.", Erro(form, "cmbInspetor"));
 
                 Preencher(tela, form);
