@@ -85,7 +85,7 @@ namespace ZenvaTro.OIC.Negocio
         /// </summary>
         public void CopiarKit(InspecaoVeiculoGNV outro)
         {
-            foreach (var propriedade in GetType().GetProperties().Where(p => p.CanWrite))
+            foreach (var propriedade in GetType().GetProperties().Where(p => p.GetSetMethod() != null))
             {
                 propriedade.SetValue(this, propriedade.GetValue(outro, null), null);
             }

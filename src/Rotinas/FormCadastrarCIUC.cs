@@ -30,6 +30,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 txtMarcaRedutor.Text = _inspecao.GNV.MarcaRedutor;
                 txtInstaladorGNV.Text = _inspecao.GNV.Instalador;
                 bsCilindros.DataSource = _gnv.Cilindros;
+                InicializarControlesEspecificos();
             }
         }
 

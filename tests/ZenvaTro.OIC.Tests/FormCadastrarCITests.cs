@@ -447,7 +447,8 @@ namespace ZenvaTro.OIC.Tests
             {
                 var anterior = Guardar("ABC1234");
                 anterior.Procedimentos = "Inspeção do sistema de GNV.";
-                anterior.GNV = new InspecaoVeiculoGNV { NumeroSelo = "SG-77", MarcaRedutor = "TOMASETTO" };
+                anterior.GNV = new InspecaoVeiculoGNV { NumeroSelo = "SG-77", MarcaRedutor = "TOMASETTO", NumeroCAGN = "1201" };
+                anterior.GNV.Cilindros.Add(new InspecaoVeiculoCilindroGNV { NumeroSerie = "FB-9" });
                 anterior.Grava();
                 form.Show();
                 C<MaskedTextBox>(form, "mskPlaca").Text = "ABC1234";
@@ -462,6 +463,10 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Equal("Bruno Alves", C<ComboBox>(form, "cmbInspetor").Text);
                 Assert.Equal("Inspeção do sistema de GNV.", C<TextBox>(form, "txtProcedimento").Text);
                 Assert.Equal("SG-77", C<TextBox>(form, "txtNumeroSelo").Text);
+                Aba(form, "tbpGNV");
+                Assert.Equal("1201", C<TextBox>(form, "txtNumeroCAGN").Text);
+                Assert.Equal("FB-9", C<DataGridView>(form, "grdCilindrosGNV")[1, 0].Value);
+                Assert.Equal("FB-9", Inspecao(form).GNV.NumeroSerieCilindros);
                 Assert.Equal("9BWZZZ377VT004251", C<MaskedTextBox>(form, "mskChassi").Text);
                 Assert.Equal("MARIA APARECIDA DOS SANTOS", C<TextBox>(C<UserControl>(form, "proprietario1"), "txtNome").Text);
                 Assert.Equal(0.8m, Inspecao(form).Opacidade.Media);
