@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using ZenvaTro.OIC.Controles.Dialogos;
 
 namespace ZenvaTro.OIC.Controles.Formularios
 {
@@ -14,9 +15,29 @@ namespace ZenvaTro.OIC.Controles.Formularios
         // The thread that runs the screen; Mono's InvokeRequired answers false on other threads.
         private readonly Thread _threadTela = Thread.CurrentThread;
 
+        // The grid cell and typed text of the data error whose alert was shown last.
+        private object _erroCelula;
+
         public FormConfiguracao()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The alert of a grid cell's data error. Under Mono, the main window activated again when
+        /// the alert closes makes the grid leave and commit the same text once more; that error
+        /// shows nothing, and the cell stays in edit for the user to correct it or press ESC.
+        /// </summary>
+        protected void MostraErroCelula(DataGridView grade, string mensagem)
+        {
+            var erro = Tuple.Create(grade.CurrentCell, grade.CurrentCell.EditedFormattedValue);
+            if (erro.Equals(_erroCelula))
+            {
+                _erroCelula = null;
+                return;
+            }
+            _erroCelula = erro;
+            Dialogo.MostraAlerta(mensagem);
         }
 
         /// <summary>

@@ -609,7 +609,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             // columns are handled here without any message.
             if (colunas.Contains(grdCilindrosGNV.Columns[e.ColumnIndex].DataPropertyName))
             {
-                Dialogo.MostraAlerta("Informe a data no formato mm/aaaa. Ex: 01/2011. Ou pressione ESC para cancelar.");
+                MostraErroCelula(grdCilindrosGNV, "Informe a data no formato mm/aaaa. Ex: 01/2011. Ou pressione ESC para cancelar.");
             }
         }
 

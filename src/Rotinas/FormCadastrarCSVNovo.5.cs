@@ -227,7 +227,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             if (colunaData.Contains(grdCilindrosGNV.Columns[e.ColumnIndex].DataPropertyName))
             {
                 // This alert shows only for the three date columns.
-                Dialogo.MostraAlerta("Informe a data no formato mm/aaaa. Ex: 01/2011. Ou pressione ESC para cancelar.");
+                MostraErroCelula(grdCilindrosGNV, "Informe a data no formato mm/aaaa. Ex: 01/2011. Ou pressione ESC para cancelar.");
             }
         }
 
