@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Uteis;
 
@@ -120,6 +121,13 @@ namespace ZenvaTro.OIC.Controles.Formularios
             LimpaErros();
             LimpaFormulario();
             LimpaDetalhe();
+            // Mono paints from the first column shown after a sideways scroll, even once the
+            // columns are gone: the first cell is shown, scrolling the grid back, before they go.
+            var primeira = gridMestre.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+            if (gridMestre.RowCount > 0 && primeira != null)
+            {
+                gridMestre.CurrentCell = gridMestre[primeira.Index, 0];
+            }
             gridMestre.DataSource = null;
             gridMestre.Rows.Clear();
             gridMestre.Columns.Clear();

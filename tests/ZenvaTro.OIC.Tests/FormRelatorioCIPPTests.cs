@@ -53,6 +53,14 @@ namespace ZenvaTro.OIC.Tests
                 .Invoke(grade, new object[] { new DataGridViewCellEventArgs(coluna, linha) });
         }
 
+        private static void Pintar(DataGridView grade)
+        {
+            using (var imagem = new System.Drawing.Bitmap(grade.Width, grade.Height))
+            {
+                grade.DrawToBitmap(imagem, new System.Drawing.Rectangle(0, 0, grade.Width, grade.Height));
+            }
+        }
+
         private static InspecaoCIPP Gravado(int rnc)
         {
             return Armazem.Ler<InspecaoCIPP>("cipps").Single(c => c.NumeroRNC == rnc);
@@ -79,11 +87,20 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Null(grade[7, 0].Value);
                 Assert.Equal("9BD17164G55001234", grade[8, 0].Value);
 
+                // Columns wider than the grid, scrolled to the last one with End.
+                grade.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                grade.Columns[6].Width = grade.Width;
+                grade.CurrentCell = grade[0, 0];
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { new KeyEventArgs(Keys.End) });
                 C<Button>(form, "btnLimpar").PerformClick();
+                Pintar(grade);
                 Assert.Equal(0, grade.Rows.Count);
                 Assert.Equal("", C<ComboBox>(form, "cmbSituacao").SelectedItem);
                 Assert.Equal(DateTime.Today, C<DateTimePicker>(form, "dtpInspecaoInicio").Value);
                 Assert.Equal(DateTime.Today.AddDays(1).AddSeconds(-1), C<DateTimePicker>(form, "dtpInspecaoFim").Value);
+                grade = Pesquisar(form, situacao: "Aprovado");
+                Pintar(grade);
+                Assert.Equal(3, grade.Rows.Count);
             }
         }
 
