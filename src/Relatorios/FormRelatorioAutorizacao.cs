@@ -72,9 +72,9 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
 
         protected override bool ValidaFormulario()
         {
-            // The mask accepts up to 21 letters or digits, upper-cased. Anything shorter than 3 is
-            // rejected before any query runs.
-            if (string.IsNullOrEmpty(mskChassi.Text) || mskChassi.Text.Length < 3)
+            // The mask accepts up to 21 letters or digits, upper-cased, and leaves a space where one
+            // was skipped. A chassi that NumeroChassi refuses is rejected before any query runs.
+            if (!NumeroChassi.Validar(mskChassi.Text))
             {
                 AdicionaErro(mskChassi, "Informe um número de chassi válido");
             }
@@ -85,8 +85,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
         protected override void CarregaMestre()
         {
             var somenteEscopos = rbtSomenteEscopos.Checked;
-            // Stays null when the text fails NumeroChassi.Validar. ValidaFormulario only checks
-            // for at least 3 characters, so a null chassi can reach both loaders.
+            // ValidaFormulario has already refused a text that fails NumeroChassi.Validar.
             NumeroChassi chassi = (string)null;
             if (NumeroChassi.Validar(mskChassi.Text))
             {

@@ -95,13 +95,15 @@ namespace ZenvaTro.OIC.Tests
             }
         }
 
-        [Fact]
-        public void ChassiCurtoERecusadoSemConsultar()
+        [Theory]
+        [InlineData("AB")]
+        [InlineData("9BW ZZZ377VT004251")]
+        public void ChassiInvalidoERecusadoSemConsultar(string chassi)
         {
             using (var tela = new Tela())
             using (var form = new FormRelatorioAutorizacao())
             {
-                var grid = Pesquisar(form, "AB", true);
+                var grid = Pesquisar(form, chassi, true);
 
                 Assert.Equal("Informe um número de chassi válido", Tela.Controle<ErrorProvider>(form, "errorProvider1").GetError(Tela.Controle<MaskedTextBox>(form, "mskChassi")));
                 Assert.Equal(0, grid.Columns.Count);
