@@ -293,7 +293,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
                 {
                     if (e.ColumnIndex == _cmnAtualizar.Index)
                     {
-                        if (gridMestre.CurrentCell.FormattedValue.ToString() != "ATUALIZADO")
+                        if (gridMestre.CurrentCell.FormattedValue.ToString() == "ATUALIZAR")
                         {
                             Atualizar(numeroOrdemConfeccao);
                         }

@@ -91,6 +91,8 @@ namespace ZenvaTro.OIC.Tests
             using (var form = new FormRelatorioSolicitacaoGLPNumeracao())
             {
                 var grade = Pesquisar(form);
+                Clicar(grade, 10, Indice(grade, 2026000070));
+                Assert.Equal(new[] { "Esta Ordem/Tipo certificado já encontra-se finalizado." }, tela.Mensagens);
                 Clicar(grade, 10, Indice(grade, 2026000101));
                 Assert.Equal("Ordem de confecção No.2026000101 foi atualizada!", tela.Mensagens.Last());
                 Assert.Equal(new[] { "Em confecção na gráfica", "ATUALIZAR", "EM ANDAMENTO", "EM ANDAMENTO" }, Linha(grade, 2026000101));
