@@ -197,9 +197,6 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
     private void InicializaEdicao() {
       this.InitializeComponent();
       _inspecao.Edicao = true;
-      // The chassis is cleared on every edit, so the photo control receives a null chassis when
-      // the form loads.
-      _inspecao.Veiculo.Chassi = null;
 
       btnSalvarLocalmente.Visible = false;
       lblTitulo.Text = string.Format("Edição de CSV - Ciclomotor nº {0}", this._inspecao.NumeroCSV);
@@ -441,14 +438,14 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
         cmbEscopoAcreditacao.SelectedItem = _inspecao.CI.EscopoAcreditacao;
 
         if (_inspecao.CI.Inspetor != null && _inspecao.CI.Inspetor.CodUGC.HasValue) {
-          cmbInspetor.SelectedItem = _inspecao.CI.Inspetor.CodUGC;
+          cmbInspetor.SelectedValue = _inspecao.CI.Inspetor.CodUGC;
         }
         else {
           cmbInspetor.SelectedItem = -1;
         }
 
         if (_inspecao.CI.ResponsavelTecnico != null) {
-          cmbResponsavelTecnico.SelectedItem = _inspecao.CI.ResponsavelTecnico.CodUGC;
+          cmbResponsavelTecnico.SelectedValue = _inspecao.CI.ResponsavelTecnico.Codigo;
         }
         else {
           cmbResponsavelTecnico.SelectedItem = -1;

@@ -186,7 +186,8 @@ namespace ZenvaTro.OIC.Tests
                 var inspecao = Inspecao(form);
 
                 Assert.Equal("Edição de CSV - Ciclomotor nº 2026001000", C<Label>(form, "lblTitulo").Text);
-                Assert.Null(inspecao.Veiculo.Chassi);
+                Assert.Equal("9BWZZZ377VT004251", inspecao.Veiculo.Chassi);
+                Assert.Equal("9BWZZZ377VT004251", C<CertificadoInspecaoMovel>(form, "ucFotosApp").Chassi);
                 Assert.Equal("CIC-0042", C<TextBox>(form, "txtIdentificadorCiclomotor").Text);
                 var abas = C<TabControl>(form, "tabControl1");
                 abas.SelectedIndex = 1;
