@@ -133,60 +133,66 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 					return;
 				}
 
-				// The flag is cleared only inside the delegate, so if the query throws before it
-				// is reset, further searches are refused with "Aguarde o término da pesquisa"
-				// until something else clears it.
-				base.ExecutaMetodo("Consultando dados do veículo na BIN", delegate
+				// The flag is cleared when the query ends, also when it throws, so a failed query
+				// does not refuse the next ones with "Aguarde o término da pesquisa".
+				try
 				{
-					// Scopes are copied into the inspection first because the code list passed to
-					// the query is read from _inspecao.Escopos, not from the checklist control.
-					SelecionaEscopos();
+					base.ExecutaMetodo("Consultando dados do veículo na BIN", delegate
+					{
+						// Scopes are copied into the inspection first because the code list passed to
+						// the query is read from _inspecao.Escopos, not from the checklist control.
+						SelecionaEscopos();
 
-					// Each scope code is turned to text and parsed back, so a code that does not
-					// parse as a long throws here.
-					List<long> escopos = _inspecao.Escopos.Select(s => long.Parse(s.Codigo.ToString())).ToList();
+						// Each scope code is turned to text and parsed back, so a code that does not
+						// parse as a long throws here.
+						List<long> escopos = _inspecao.Escopos.Select(s => long.Parse(s.Codigo.ToString())).ToList();
 
-					txtObservacaoNaoConformidade.Text = "";
+						txtObservacaoNaoConformidade.Text = "";
 
-					_inspecao.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal,
-						placa, chassi,
-						renavam, escopos.ToArray(), documentoProprietario, siglaUF, _inspecao.NumeroCSVDesistidoReavaliado, buscarDadosAnteriores);
+						_inspecao.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal,
+							placa, chassi,
+							renavam, escopos.ToArray(), documentoProprietario, siglaUF, _inspecao.NumeroCSVDesistidoReavaliado, buscarDadosAnteriores);
 
-				    // The label shows whether a certificate may be generated; the icon gets the
-				    // negated flag, so the warning state matches Prossiga being false.
-				    AlteraRotuloRequisito(lblCSVPossivel, $"Pode Gerar CSV: {(_inspecao.Prossiga ? "Sim" : "Não")}",true, false);
-				    AlteraIconeRequisito(lblCSVPossivel, !_inspecao.Prossiga);
-					CarregaAutorizaoesPrevias(_inspecao.AutorizacoesPrevias);
-					lblCSVPossivel.Visible = true;
+					    // The label shows whether a certificate may be generated; the icon gets the
+					    // negated flag, so the warning state matches Prossiga being false.
+					    AlteraRotuloRequisito(lblCSVPossivel, $"Pode Gerar CSV: {(_inspecao.Prossiga ? "Sim" : "Não")}",true, false);
+					    AlteraIconeRequisito(lblCSVPossivel, !_inspecao.Prossiga);
+						CarregaAutorizaoesPrevias(_inspecao.AutorizacoesPrevias);
+						lblCSVPossivel.Visible = true;
 
-					MostraSinalizacoes();
+						MostraSinalizacoes();
 
-					// Vehicle, owner and specific-data controls are refreshed before the binding
-					// reset so the bound controls show the values just returned.
-					InicializarControlesVeiculo();
-					proprietario1.AtualizarProprietario(_inspecao);
-					InicializarControlesEspecificos();
-					bsInspecao.ResetBindings(false);
-					medicoes1.Medicao = _inspecao;
-					ActiveControl = cmbEspecie;
-					cmbEspecie.Focus();
-					MostraLegenda();
-					txtObservacaoNaoConformidade.Text = _inspecao.Observacoes;
+						// Vehicle, owner and specific-data controls are refreshed before the binding
+						// reset so the bound controls show the values just returned.
+						InicializarControlesVeiculo();
+						proprietario1.AtualizarProprietario(_inspecao);
+						InicializarControlesEspecificos();
+						bsInspecao.ResetBindings(false);
+						medicoes1.Medicao = _inspecao;
+						ActiveControl = cmbEspecie;
+						cmbEspecie.Focus();
+						MostraLegenda();
+						txtObservacaoNaoConformidade.Text = _inspecao.Observacoes;
 
-					tabControl1.SelectTab(tabDadosAtuais);
-					tabControl3.SelectTab(tbpAutorizacoesPrevias);
-				    estaConsultando = false;
+						tabControl1.SelectTab(tabDadosAtuais);
+						tabControl3.SelectTab(tbpAutorizacoesPrevias);
+					    estaConsultando = false;
 
-				    // Cylinder and component grids are rebound only when gas-kit data came back;
-				    // otherwise they keep their previous source.
-				    if (_inspecao.GNV != null)
-				    {
-				        bsCilindros.DataSource = _inspecao.GNV.Cilindros;
-				        bsCilindros.ResetBindings(false);
-				        bsComponentesGNV.DataSource = _inspecao.GNV.Componentes;
-				        bsComponentesGNV.ResetBindings(false);
-				    }
-				});
+					    // Cylinder and component grids are rebound only when gas-kit data came back;
+					    // otherwise they keep their previous source.
+					    if (_inspecao.GNV != null)
+					    {
+					        bsCilindros.DataSource = _inspecao.GNV.Cilindros;
+					        bsCilindros.ResetBindings(false);
+					        bsComponentesGNV.DataSource = _inspecao.GNV.Componentes;
+					        bsComponentesGNV.ResetBindings(false);
+					    }
+					});
+				}
+				finally
+				{
+					estaConsultando = false;
+				}
 
 		    }
 		    else
@@ -199,8 +205,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 		private void CarregaAutorizaoesPrevias(List<AutorizacaoPreviaCSV> autorizacoes)
 		{
 			
-			// A null or empty list leaves the grid as it was, so authorizations from an earlier
-			// query stay on screen.
+			// A null or empty list empties the grid, so no authorization of an earlier query stays
+			// on screen.
 			if (autorizacoes != null && autorizacoes.Any())
 			{
 				List<AutorizacaoPrevia> autorizacoesPrevias = 
@@ -286,6 +292,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 				}
 				
 				gridAutorizacoesNovo.AutoSize = true;
+			}
+			else
+			{
+				gridAutorizacoesNovo.Rows.Clear();
 			}
 		}
 
