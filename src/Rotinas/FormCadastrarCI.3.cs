@@ -178,10 +178,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 TimeSpan diasInspecaoEmissao = dataEmissao.Subtract(dataInspecao);
                 TimeSpan diasEmissaoVencimento = dataVencimento.Subtract(dataEmissao);
 
-                // This range check only sets the error mark and leaves valido unchanged, so an
-                // out-of-range inspection date shows a warning but does not block saving.
+                // An inspection date outside the database's range blocks saving.
                 if (dataInspecao < Banco.DataMinima || dataInspecao > Banco.DataMaxima)
                 {
+                    valido = false;
                     errorProvider1.SetError(dtpInspecao, "A data da inspeção deve estar compreendida entre " + Banco.DataMinima.ToShortDateString() + " e " + Banco.DataMaxima.ToShortDateString());
                 }
 
@@ -466,9 +466,9 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             if (_inspecao.ESinistro)
             {
-                // For a damaged vehicle, every damage level other than Media is refused, and the
+                // For a damaged vehicle a damage level must be chosen (0 is none), and the
                 // message points at the damage-type selection.
-                if (_inspecao.Sinistro.Monta != TipoMonta.Media)
+                if (_inspecao.Sinistro.Monta == 0)
                 {
                     valido = false;
                     errorProvider1.SetError(cmbTipoMonta, "Selecione o tipo de monta.");

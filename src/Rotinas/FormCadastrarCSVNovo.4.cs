@@ -281,10 +281,11 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             }
 
             // The time of day is removed so that the date alone is compared with the database
-            // limits. This range check sets an error icon but leaves CSVValido unchanged.
+            // limits.
             DateTime DataInspecaoSemHora = new DateTime(_inspecao.DataInspecao.Year, _inspecao.DataInspecao.Month, _inspecao.DataInspecao.Day);
             if (DataInspecaoSemHora < Banco.DataMinima || DataInspecaoSemHora > Banco.DataMaxima)
             {
+                CSVValido = false;
                 errorProvider1.SetError(this.dtpDataInspecao, "A data da inspeção deve estar compreendida entre " + Banco.DataMinima.ToShortDateString() + " e " + Banco.DataMaxima.ToShortDateString());
             }
 
@@ -682,10 +683,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             bool SinistroValido = true;
 
             // The monta check runs only when the inspection is marked as an accident and accident
-            // data exists.
+            // data exists; any monta type may be chosen, none (0) is refused.
             if (_inspecao.ESinistro && _sinistro != null)
             {
-                if (_sinistro.Monta != TipoMonta.Media)
+                if (_sinistro.Monta == 0)
                 {
                     SinistroValido = false;
                     errorProvider1.SetError(this.cmbTipoMonta, "Selecione o tipo de monta.");

@@ -508,6 +508,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             DateTime dataInspecao = new DateTime(_inspecao.DataInspecao.Year, _inspecao.DataInspecao.Month, _inspecao.DataInspecao.Day);
             if (dataInspecao < Banco.DataMinima || dataInspecao > Banco.DataMaxima)
             {
+                validoSISLIT = false;
                 this.errorProvider1.SetError(dtpInspecao, "A data da inspeção deve estar compreendida entre " + Banco.DataMinima.ToShortDateString() + " e " + Banco.DataMaxima.ToShortDateString());
             }
 

@@ -230,6 +230,18 @@ namespace ZenvaTro.OIC.Tests
                 form.ValidateChildren();
                 Tela.Clicar(C<Button>(form, "btnSalvar"));
                 Assert.Equal("", Erro(form, "txtNFVeiculo"));
+
+                // A damaged vehicle needs its damage level, whichever it is.
+                Aba(form, "tbpCI");
+                Escolher(C<ComboBox>(form, "cmbTipoInspecao"), "Veículo sinistrado");
+                form.ValidateChildren();
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+                Assert.Equal("Selecione o tipo de monta.", Erro(form, "cmbTipoMonta"));
+                Aba(form, "tbpSinistro");
+                Escolher(C<ComboBox>(form, "cmbTipoMonta"), "Pequena monta");
+                form.ValidateChildren();
+                Tela.Clicar(C<Button>(form, "btnSalvar"));
+                Assert.Equal("", Erro(form, "cmbTipoMonta"));
             }
         }
 

@@ -7,6 +7,7 @@ using Xunit;
 using ZenvaTro.OIC.CertificadosITL.Rotinas;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Servicos;
 using ZenvaTro.OIC.Servicos.Senatran;
 
@@ -195,6 +196,11 @@ namespace ZenvaTro.OIC.Tests
             using (var form = new FormCadastrarCSVNovo())
             {
                 form.Show();
+                // A query that fails at the BIN does not keep the next one waiting.
+                Directory.CreateDirectory(Armazem.Pasta);
+                File.WriteAllText(Path.Combine(Armazem.Pasta, "consultasbin.json"), "{");
+                Assert.ThrowsAny<Exception>(() => Consultar(form, Gol, 1001));
+                File.Delete(Path.Combine(Armazem.Pasta, "consultasbin.json"));
                 Consultar(form, Gol, 1001);
 
                 Assert.Empty(tela.Mensagens);
@@ -205,6 +211,10 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Equal("São Paulo", C<ComboBox>(form, "cmbMunicipioVeiculo").Text);
                 Assert.Equal("MARIA APARECIDA DOS SANTOS", Inspecao(form).Proprietario.Nome);
                 Assert.Equal(2, C<DataGridView>(form, "gridAutorizacoesNovo").Rows.Count);
+
+                // A vehicle without prior authorizations leaves none of the previous one's.
+                Consultar(form, Sandero, 1002);
+                Assert.Equal(0, C<DataGridView>(form, "gridAutorizacoesNovo").Rows.Count);
             }
         }
 
@@ -564,6 +574,36 @@ namespace ZenvaTro.OIC.Tests
                 Assert.Equal("ABC1234", salva.Veiculo.Placa.Valor);
                 Assert.Equal("Bruno Alves", salva.CI.Inspetor.Nome);
                 Assert.True(File.Exists(Path.Combine(tela.Pasta, "fotos", "local", "CSV", salva.Codigo.ToString(), "frente.jpg")));
+            }
+        }
+
+        [Fact]
+        public void SalvarLocalmenteExigeOTipoDeMontaEADataDaInspecaoAceitaPeloBanco()
+        {
+            using (var tela = new Tela())
+            {
+                var form = new FormCadastrarCSVNovo();
+                form.Show();
+                Preencher(tela, form, Gol, 1002, 1005);
+                Digitar(form, "txtBOSimilar", "BO 2/2026");
+                Clicar(form, "btnSalvarLocalmente");
+                Assert.Equal("Selecione o tipo de monta.", Erro(form, "cmbTipoMonta"));
+
+                Digitar(form, "cmbTipoMonta", "Pequena monta", "dtpDataInspecao", null);
+                var data = C<DateTimePicker>(form, "dtpDataInspecao");
+                data.Value = new DateTime(1899, 12, 31, 10, 0, 0);
+                form.ValidateChildren();
+                Clicar(form, "btnSalvarLocalmente");
+                Assert.Equal("", Erro(form, "cmbTipoMonta"));
+                Assert.StartsWith("A data da inspeção deve estar compreendida entre", Erro(form, "dtpDataInspecao"));
+                Assert.Equal(Enumerable.Repeat("Verifique o preenchimento do formulário!", 2), tela.Mensagens);
+
+                Digitar(form, "dtpDataInspecao", null);
+                data.Value = DateTime.Now;
+                form.ValidateChildren();
+                Clicar(form, "btnSalvarLocalmente");
+                Assert.Equal("Inspeção salva com sucesso!", tela.Mensagens.Last());
+                Assert.Equal(TipoMonta.Pequena, Negocio.Persistencia.Banco.Ler<InspecaoCSVSerpro>("InspecaoCSVSerpro").Single().Sinistro.Monta);
             }
         }
 
