@@ -370,11 +370,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                     }
                     _inspecao.DadosEspecificos = dadosEspecificos.Caracteristicas;
                     byte[] csv = null;
-                    // The action passed here is empty, and the send itself runs on the next line
-                    // outside ExecutaMetodo.
-                    ExecutaMetodo("Enviando CSV para o SENATRAN", () => { });
+                    ExecutaMetodo("Enviando CSV para o SENATRAN", () => { csv = _inspecao.SalvarDENATRAN(); });
 
-                    csv = _inspecao.SalvarDENATRAN();
                     // A null result ends the save with the form still open. No documents are
                     // printed.
                     if (csv == null)

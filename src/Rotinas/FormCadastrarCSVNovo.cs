@@ -183,7 +183,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 this.cmbEscopoAcreditacao.SelectedItem = this._inspecao.CI.EscopoAcreditacao;
                 if (this._inspecao.CI.Inspetor != null && this._inspecao.CI.Inspetor.CodUGC.HasValue)
                 {
-                    this.cmbInspetor.SelectedItem = this._inspecao.CI.Inspetor.CodUGC;
+                    this.cmbInspetor.SelectedValue = this._inspecao.CI.Inspetor.CodUGC;
                 }
                 else
                 {
@@ -192,7 +192,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
                 if (this._inspecao.CI.ResponsavelTecnico != null)
                 {
-                    this.cmbResponsavelTecnico.SelectedItem = this._inspecao.CI.ResponsavelTecnico.CodUGC;
+                    this.cmbResponsavelTecnico.SelectedValue = this._inspecao.CI.ResponsavelTecnico.Codigo;
                 }
                 else
                 {
