@@ -189,9 +189,9 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
 
             if (chkDataInspecao.Checked)
             {
-                // Only the dates are compared, so on the same day a start time later than the end
-                // time still passes.
-                if (dtpInspecaoInicio.Value.Date > dtpInspecaoFim.Value.Date)
+                // Date and time are compared, so on the same day a start time later than the end
+                // time is refused.
+                if (dtpInspecaoInicio.Value > dtpInspecaoFim.Value)
                 {
                     AdicionaErro(dtpInspecaoInicio, "A data/hora inicial deve ser menor ou igual a data/hora final");
                 }
