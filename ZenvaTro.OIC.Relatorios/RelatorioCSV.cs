@@ -13,7 +13,7 @@ namespace ZenvaTro.OIC.Relatorios
     /// <summary>
     /// The CSV as an HTML page written in the folder: the ITL, the vehicle, its owner, the scopes and
     /// their specific data, the result and the RI's photos. A photo that is not an image fails with
-    /// ImagemInvalidaException; a page that cannot be written leaves CpsvHtmlPath empty.
+    /// ImagemInvalidaException; a page that cannot be written leaves CsvHtmlPath empty.
     /// </summary>
     public class RelatorioCSV
     {
@@ -70,18 +70,18 @@ namespace ZenvaTro.OIC.Relatorios
                 Directory.CreateDirectory(pasta);
                 var arquivo = Path.GetFullPath(Path.Combine(pasta, "CSV" + (inspecao.NumeroCSV ?? "Visualizacao") + ".html"));
                 File.WriteAllText(arquivo, _html.ToString(), Encoding.UTF8);
-                CpsvHtmlPath = arquivo;
+                CsvHtmlPath = arquivo;
             }
             catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
-                CpsvHtmlPath = null;
+                CsvHtmlPath = null;
             }
         }
 
         /// <summary>
         /// The full path of the page written.
         /// </summary>
-        public string CpsvHtmlPath { get; private set; }
+        public string CsvHtmlPath { get; private set; }
 
         private void Linha(string campo, object valor)
         {

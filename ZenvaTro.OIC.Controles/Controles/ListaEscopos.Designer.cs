@@ -22,7 +22,7 @@ namespace ZenvaTro.OIC.Controles.Controles
             lblEscopos = new System.Windows.Forms.Label();
             this.lstEscopos = new System.Windows.Forms.CheckedListBox();
             lblCSVDesistidoReavaliado = new System.Windows.Forms.Label();
-            this.txtCSVDesisitidoReavaliado = new System.Windows.Forms.TextBox();
+            this.txtCSVDesistidoReavaliado = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             lblEscopos.AutoSize = true;
             lblEscopos.Location = new System.Drawing.Point(0, 0);
@@ -38,15 +38,15 @@ namespace ZenvaTro.OIC.Controles.Controles
             lblCSVDesistidoReavaliado.AutoSize = true;
             lblCSVDesistidoReavaliado.Location = new System.Drawing.Point(0, 557);
             lblCSVDesistidoReavaliado.Text = "CSV desistido/reavaliado nº:";
-            this.txtCSVDesisitidoReavaliado.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.txtCSVDesisitidoReavaliado.Location = new System.Drawing.Point(160, 554);
-            this.txtCSVDesisitidoReavaliado.Name = "txtCSVDesisitidoReavaliado";
-            this.txtCSVDesisitidoReavaliado.Size = new System.Drawing.Size(150, 20);
-            this.txtCSVDesisitidoReavaliado.TabIndex = 1;
+            this.txtCSVDesistidoReavaliado.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.txtCSVDesistidoReavaliado.Location = new System.Drawing.Point(160, 554);
+            this.txtCSVDesistidoReavaliado.Name = "txtCSVDesistidoReavaliado";
+            this.txtCSVDesistidoReavaliado.Size = new System.Drawing.Size(150, 20);
+            this.txtCSVDesistidoReavaliado.TabIndex = 1;
             this.Controls.Add(lblEscopos);
             this.Controls.Add(this.lstEscopos);
             this.Controls.Add(lblCSVDesistidoReavaliado);
-            this.Controls.Add(this.txtCSVDesisitidoReavaliado);
+            this.Controls.Add(this.txtCSVDesistidoReavaliado);
             this.Name = "ListaEscopos";
             this.Size = new System.Drawing.Size(480, 580);
             this.ResumeLayout(false);
@@ -56,6 +56,6 @@ namespace ZenvaTro.OIC.Controles.Controles
         #endregion
 
         private System.Windows.Forms.CheckedListBox lstEscopos;
-        public System.Windows.Forms.TextBox txtCSVDesisitidoReavaliado;
+        public System.Windows.Forms.TextBox txtCSVDesistidoReavaliado;
     }
 }

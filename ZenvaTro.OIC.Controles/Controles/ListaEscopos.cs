@@ -44,7 +44,7 @@ namespace ZenvaTro.OIC.Controles.Controles
 
         public void PopularCSVDesistidoReavaliado(string numeroCSV)
         {
-            txtCSVDesisitidoReavaliado.Text = numeroCSV;
+            txtCSVDesistidoReavaliado.Text = numeroCSV;
         }
 
         private void lstEscopos_ItemCheck(object sender, ItemCheckEventArgs e)

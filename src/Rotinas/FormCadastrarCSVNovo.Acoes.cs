@@ -157,7 +157,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 					    // negated flag, so the warning state matches Prossiga being false.
 					    AlteraRotuloRequisito(lblCSVPossivel, $"Pode Gerar CSV: {(_inspecao.Prossiga ? "Sim" : "Não")}",true, false);
 					    AlteraIconeRequisito(lblCSVPossivel, !_inspecao.Prossiga);
-						CarregaAutorizaoesPrevias(_inspecao.AutorizacoesPrevias);
+						CarregaAutorizacoesPrevias(_inspecao.AutorizacoesPrevias);
 						lblCSVPossivel.Visible = true;
 
 						MostraSinalizacoes();
@@ -202,7 +202,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			
 		}
 
-		private void CarregaAutorizaoesPrevias(List<AutorizacaoPreviaCSV> autorizacoes)
+		private void CarregaAutorizacoesPrevias(List<AutorizacaoPreviaCSV> autorizacoes)
 		{
 			
 			// A null or empty list empties the grid, so no authorization of an earlier query stays
@@ -682,20 +682,20 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			bsCI.ResetBindings(false);
 		}
 		
-		private void IniciaArvoreTestes(ArvoreTeste arvoreTeste, Label lblAlertaChecklistaNaoSelecionado,
+		private void IniciaArvoreTestes(ArvoreTeste arvoreTeste, Label lblAlertaChecklistNaoSelecionado,
 										List<GrupoTeste> grupos, List<InspecaoTeste> testes)
 		{
 			var grupo = grupos ?? new List<GrupoTeste>();
 			// A null group list hides the tree and shows the "checklist not selected" label
 			// instead.
-			SetarVisibilidadeArvoreTeste(arvoreTeste, lblAlertaChecklistaNaoSelecionado, grupos == null);
+			SetarVisibilidadeArvoreTeste(arvoreTeste, lblAlertaChecklistNaoSelecionado, grupos == null);
 			arvoreTeste.Inicializa(grupo, testes, true);
 		}
 
-		private void SetarVisibilidadeArvoreTeste(ArvoreTeste arvoreTeste, Label lblAlertaChecklistaNaoSelecionado, bool visibilidade)
+		private void SetarVisibilidadeArvoreTeste(ArvoreTeste arvoreTeste, Label lblAlertaChecklistNaoSelecionado, bool ocultarArvore)
 		{
-			arvoreTeste.Visible = !visibilidade;
-			lblAlertaChecklistaNaoSelecionado.Visible = visibilidade;
+			arvoreTeste.Visible = !ocultarArvore;
+			lblAlertaChecklistNaoSelecionado.Visible = ocultarArvore;
 		}
 		
 		private void CarregarReferenciaModelo()
@@ -735,19 +735,19 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 		{
 			if (ag != null)
 			{
-				string marcaLenta = String.Format("ML:Rot[rpm]={0};HCc[ppm]={1};COc[%]={2};F.Dil[%]={3}",
+				string marchaLenta = String.Format("ML:Rot[rpm]={0};HCc[ppm]={1};COc[%]={2};F.Dil[%]={3}",
 					   ag.RotacaoMarchaLenta, ag.HCMarchaLenta, ag.COMarchaLenta, ag.DiluicaoMarchaLenta);
-				string marcaAlta = String.Format("MA:Rot[rpm]={0};HCc[ppm]={1};COc[%]={2};F.Dil[%]={3}",
+				string marchaAlta = String.Format("MA:Rot[rpm]={0};HCc[ppm]={1};COc[%]={2};F.Dil[%]={3}",
 					   ag.RotacaoMarchaAlta, ag.HCMarchaAlta, ag.COMarchaAlta, ag.DiluicaoMarchaAlta);
 				// Each block is prefixed "CL" for idle-speed readings and "GNV" for any other
 				// type, followed by the idle (ML) and high-idle (MA) groups.
-				return String.Format("{0} {1} {2} ", ag.Tipo == TipoAnaliseGases.LeiturasMarchaLenta ? "CL" : "GNV", marcaLenta, marcaAlta);
+				return String.Format("{0} {1} {2} ", ag.Tipo == TipoAnaliseGases.LeiturasMarchaLenta ? "CL" : "GNV", marchaLenta, marchaAlta);
 			}
 
 			return string.Empty;
 		}
 
-		private void CarregarDadosEspecificosReavalicao(List<DadoEspecificoCSV> dadoEspecificosReavaliado)
+		private void CarregarDadosEspecificosReavaliacao(List<DadoEspecificoCSV> dadoEspecificosReavaliado)
 		{
 			foreach (var reavaliado in dadoEspecificosReavaliado)
 			{

@@ -73,7 +73,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             if (tabControl1.SelectedTab == tabDadosEspecificos)
             {
-                CarregarDadosEspecificosReavalicao(_inspecao.DadosEspecificosReavaliado);
+                CarregarDadosEspecificosReavaliacao(_inspecao.DadosEspecificosReavaliado);
                 CarregarDadosEspecificosSinistro();
                 CarregarDadosEspecificosGNV();
                 CarregarDadosEspecificosOpacidade(_inspecao.Opacidade);
@@ -150,7 +150,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             {
                 String endereco =
                     Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "zenvatro");
-                String pathHtml = new RelatorioCSV(_inspecao, endereco).CpsvHtmlPath;
+                String pathHtml = new RelatorioCSV(_inspecao, endereco).CsvHtmlPath;
                 if (!String.IsNullOrWhiteSpace(pathHtml))
                 {
                     if (_browserControl == null)

@@ -420,10 +420,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.mskCNPJ.Text = cnpj;
         }
 
-        private void CarregarCSVDesistidoRevaliado()
+        private void CarregarCSVDesistidoReavaliado()
         {
             if (!string.IsNullOrEmpty(this._inspecao.NumeroCSVDesistidoReavaliado))
-                listaEscopos.txtCSVDesisitidoReavaliado.Text = this._inspecao.NumeroCSVDesistidoReavaliado;
+                listaEscopos.txtCSVDesistidoReavaliado.Text = this._inspecao.NumeroCSVDesistidoReavaliado;
 
             // Reassessment scope with prior authorisations fills every specific datum;
             // reassessment scope without them (third argument false) empties the reassessed list
@@ -471,8 +471,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
         private void PopularCSVDesistidoReavaliado()
         {
             // The number is copied from the scope list's textbox before the scopes are read, so
-            // CarregarCSVDesistidoRevaliado sees the current value.
-            this._inspecao.NumeroCSVDesistidoReavaliado = listaEscopos.txtCSVDesisitidoReavaliado.Text;
+            // CarregarCSVDesistidoReavaliado sees the current value.
+            this._inspecao.NumeroCSVDesistidoReavaliado = listaEscopos.txtCSVDesistidoReavaliado.Text;
         }
 
         private void SelecionaEscopos()
@@ -548,7 +548,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
         private void CarregaValoresDadosEspecificos()
         {
-            CarregarCSVDesistidoRevaliado();
+            CarregarCSVDesistidoReavaliado();
             this.PopularDadosEspecificosCSV();
             this.BloquearInsercaoCaracteristicas();
         }

@@ -316,7 +316,7 @@ namespace ZenvaTro.OIC.Tests
             using (var form = new FormCadastrarCSVNovo())
             {
                 form.Show();
-                C<ListaEscopos>(form, "listaEscopos").txtCSVDesisitidoReavaliado.Text = "2026000999";
+                C<ListaEscopos>(form, "listaEscopos").txtCSVDesistidoReavaliado.Text = "2026000999";
                 Digitar(form, "chkBuscarAnterior", "x");
                 Consultar(form, Sandero, 1090);
                 Digitar(form, "dadosEspecificos", null);
