@@ -86,7 +86,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
         {
             var somenteEscopos = rbtSomenteEscopos.Checked;
             // ValidaFormulario has already refused a text that fails NumeroChassi.Validar.
-            NumeroChassi chassi = (string)null;
+            NumeroChassi chassi = null;
             if (NumeroChassi.Validar(mskChassi.Text))
             {
                 chassi = mskChassi.Text;

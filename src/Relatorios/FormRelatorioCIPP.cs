@@ -77,8 +77,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             int? numRNC = null;
             string numEspecial = null;
             // Null plate and chassis mean those filters are not applied.
-            NumeroPlaca placa = (string)null;
-            NumeroChassi chassi = (string)null;
+            NumeroPlaca placa = null;
+            NumeroChassi chassi = null;
             DateTime? inicio = null;
             DateTime? fim = null;
             int? situacao = null;
@@ -126,13 +126,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
                 switch (cmbSituacao.SelectedItem.ToString())
                 {
                     case "Aprovado":
-                        situacao = 1;
+                        situacao = (int)SituacaoCIPP.Aprovada;
                         break;
                     case "Reprovado":
-                        situacao = 2;
+                        situacao = (int)SituacaoCIPP.Reprovada;
                         break;
                     case "Cancelado":
-                        situacao = 3;
+                        situacao = (int)SituacaoCIPP.Cancelada;
                         break;
                 }
             }

@@ -251,8 +251,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 var tipo = cmbTipoInspecao.SelectedValue;
                 if (tipo != null)
                 {
-                    var tipoCi = (TipoCI)tipo;
-                    _inspecao.Tipo = tipoCi;
+                    _inspecao.Tipo = (TipoCI)tipo;
                     _inspecao.CalculaVencimento();
                     dtpValidade.Value = _inspecao.DataVencimento;
                     // Both sections are cleared first so a type change never keeps gas or accident
@@ -472,7 +471,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 ExecutaMetodo("Gerando visualização do RI",
                     new Action(() =>
                 {
-                    var relatorio = new RelatorioCI(_inspecao, rptViewerCI);
+                    new RelatorioCI(_inspecao, rptViewerCI);
                     Viewer.Show(rptViewerCI);
                 }));
             }
@@ -492,8 +491,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 ExecutaMetodo("Gerando visualização do selo GNV",
                     new Action(() =>
                 {
-                    var margemEsquerda = (double)(Parametro.Instancia.MargemEsquerdaSeloGNV ?? 0);
-                    var margemSuperior = (double)(Parametro.Instancia.MargemSuperiorSeloGNV ?? 0);
+                    var margemEsquerda = Parametro.Instancia.MargemEsquerdaSeloGNV ?? 0;
+                    var margemSuperior = Parametro.Instancia.MargemSuperiorSeloGNV ?? 0;
                     var vencimento = _inspecao.DataVencimento.ToString("dd/MM/yyyy");
 
                     var identificacao = string.Empty;
@@ -519,10 +518,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                     var cilindro = _gnv.NumeroSerieCilindros;
                     var redutor = _gnv.NumeroSerieRedutor ?? string.Empty;
 
-                    var rptSeloGNV = new RelatorioSeloGNV(rptViewerGnv,
-                                                          margemEsquerda, margemSuperior,
-                                                          vencimento, identificacao, numeroCSV, nomeOrgao,
-                                                          instalador, cilindro, redutor, false);
+                    new RelatorioSeloGNV(rptViewerGnv,
+                                        margemEsquerda, margemSuperior,
+                                        vencimento, identificacao, numeroCSV, nomeOrgao,
+                                        instalador, cilindro, redutor, false);
                     rptViewerGnv.RefreshReport();
                 }));
             }

@@ -275,10 +275,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             string observacao = (_inspecao.Observacao ?? String.Empty).ToUpper();
             string observacaoPadronizada = (Parametro.Instancia.ObservacaoCI ?? String.Empty).ToUpper();
             // The standard brake-system text must appear somewhere in the remarks, compared
-            // case-insensitively. Only a vehicle of type code 10 with PBT at or below 0.5 is
+            // case-insensitively. Only a motorcycle with PBT at or below 0.5 is
             // exempt. When the parameter is null it becomes an empty string, which every remark
             // contains, so the check then always passes.
-            if (!observacao.Contains(observacaoPadronizada) && !(_inspecao.Veiculo.PBT <= 0.5M && _inspecao.Veiculo.Tipo != null && _inspecao.Veiculo.Tipo.Codigo == 10))
+            if (!observacao.Contains(observacaoPadronizada) && !(_inspecao.Veiculo.PBT <= 0.5M && _inspecao.Veiculo.Tipo != null && _inspecao.Veiculo.Tipo.Codigo == TipoVeiculo.MOTOCICLO))
             {
                 valido = false;
                 errorProvider1.SetError(txtObservacao, "A observação não contem o texto padrão sobre sistema de freios.");
@@ -450,7 +450,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                                     valido = false;
                                     row.ErrorText += "Número de série já usado em outro cilindro.";
                                     // Leaves the row loop at the first duplicate found, so later
-                                    // rows keep empty error text and are not checked at all.
+                                    // rows are not checked and keep the error text they had.
                                     break;
                                 }
                             }

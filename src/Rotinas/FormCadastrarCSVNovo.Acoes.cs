@@ -143,9 +143,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 						// the query is read from _inspecao.Escopos, not from the checklist control.
 						SelecionaEscopos();
 
-						// Each scope code is turned to text and parsed back, so a code that does not
-						// parse as a long throws here.
-						List<long> escopos = _inspecao.Escopos.Select(s => long.Parse(s.Codigo.ToString())).ToList();
+						List<long> escopos = _inspecao.Escopos.Select(s => (long)s.Codigo).ToList();
 
 						txtObservacaoNaoConformidade.Text = "";
 

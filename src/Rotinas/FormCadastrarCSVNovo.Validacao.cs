@@ -402,7 +402,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 if (!ObservacaoInspecao.Contains(ObservacaoParametro)
                     && !(this._inspecao.Veiculo.PBT <= 0.5M
                       && this._inspecao.Veiculo.Tipo != null
-                      && this._inspecao.Veiculo.Tipo.Codigo == (int)TipoVeiculo.MOTOCICLO))
+                      && this._inspecao.Veiculo.Tipo.Codigo == TipoVeiculo.MOTOCICLO))
                 {
                     CIValido = false;
                     errorProvider1.SetError(this.txtObservacaoCI, "A observação não contem o texto padrão sobre sistema de freios.");
@@ -653,9 +653,9 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                                 // Serial numbers are compared trimmed and case-insensitively
                                 // across all cylinders, and the current cylinder counts itself, so
                                 // a match needs more than one entry. The break stops the row loop.
-                                // Later rows are left unchecked and keep the empty ErrorText they
-                                // were given.
-                                List<InspecaoVeiculoCilindroGNV> ListaSerie = _gnv.Cilindros.Where(c => !String.IsNullOrEmpty(c.NumeroSerie) && c.NumeroSerie.ToUpper().Trim() == cilindro.NumeroSerie.ToUpper().Trim()).ToList();
+                                // Later rows are left unchecked and keep the ErrorText they had
+                                // before.
+                                List<InspecaoVeiculoCilindroGNV> listaSerie = _gnv.Cilindros.Where(c => !String.IsNullOrEmpty(c.NumeroSerie) && c.NumeroSerie.ToUpper().Trim() == cilindro.NumeroSerie.ToUpper().Trim()).ToList();
 
                                 if (ListaSerie.Count > 1)
                                 {

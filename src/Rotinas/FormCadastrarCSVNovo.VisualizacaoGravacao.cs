@@ -200,7 +200,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 }
                 ExecutaMetodo("Gerando visualização do laudo da ANTT", () =>
                 {
-                    var relatorio = new RelatorioANTT(_inspecao, rptANTT.LocalReport);
+                    new RelatorioANTT(_inspecao, rptANTT.LocalReport);
                     Viewer.Show(rptANTT);
                 });
             }
@@ -228,7 +228,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 {
                     var informacaoComplementarCi = new InspecaoCI(_inspecao);
 
-                    var relatorio = new RelatorioCI(informacaoComplementarCi, rptViewerCI);
+                    new RelatorioCI(informacaoComplementarCi, rptViewerCI);
                     Viewer.Show(rptViewerCI);
                 });
             }
@@ -275,7 +275,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                     var serieCilindros = _gnv.NumeroSerieCilindros;
                     var serieredutor = _gnv.NumeroSerieRedutor ?? string.Empty;
 
-                    RelatorioSeloGNV rGnv = new RelatorioSeloGNV(rptViewerGnv, margemEsquerda.Value, margemSuperior.Value, validade, placa, certificado, inmetro, instalador, serieCilindros, serieredutor, false);
+                    new RelatorioSeloGNV(rptViewerGnv, margemEsquerda.Value, margemSuperior.Value, validade, identificacao, certificado, nomeOrgao, instalador, serieCilindros, serieredutor, false);
                     Viewer.Show(rptViewerGnv);
 
                 });
@@ -535,7 +535,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             var sinistroOk = ValidarSinistro();
             var checklistOk = ValidarChecklist();
             // Scope 1079 changes which measurements are required.
-            var medicoesOk = medicoes1.ValidarSerpro(_inspecao.Veiculo.Tipo, (_inspecao.Escopos.FirstOrDefault(x => x.Codigo == 1079) != null ? true : false));
+            var medicoesOk = medicoes1.ValidarSerpro(_inspecao.Veiculo.Tipo, (_inspecao.Escopos.FirstOrDefault(x => x.Codigo == 1079) != null));
             var dadosEspecificosOk = ValidarDadosEspecificos();
             var resultado = veiculoOk && caracteristicasOk && osOk && ciOk && fotosOk && citvOk && gnvOk && sinistroOk && checklistOk && medicoesOk && dadosEspecificosOk;
           

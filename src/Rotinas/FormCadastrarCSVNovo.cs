@@ -41,7 +41,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             }
             else if (this._inspecao.Edicao != null)
             {
-                this.txtChassiConsulta.Text = (string)this._inspecao.VeiculoOriginal?.Chassi;
+                this.txtChassiConsulta.Text = this._inspecao.VeiculoOriginal?.Chassi;
                 var placaOriginal = this._inspecao.VeiculoOriginal?.Placa;
                 // Placa is nullable, so it is cast only when present, and the box is cleared
                 // otherwise.

@@ -40,8 +40,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
 		private void CarregaMunicipio(string siglaUF, ComboBox cmbMunicipio)
 		{
-			var municipios = Municipio.BuscarTodosUF(siglaUF);
-			cmbMunicipio.DataSource = municipios;
+			cmbMunicipio.DataSource = Municipio.BuscarTodosUF(siglaUF);
 			cmbMunicipio.ValueMember = "Nome";
 			// Clears the selection after binding so no municipality is picked until the user
 			// chooses one.
@@ -588,7 +587,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 					// The converted value is discarded; this only checks that the invoice number
 					// parses as an Int32, so non-digits or values too large for Int32 are
 					// rejected.
-					var nf = Convert.ToInt32(_inspecao.NumeroNF);
+					Convert.ToInt32(_inspecao.NumeroNF);
 				}
 				catch
 				{

@@ -238,12 +238,12 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 errorProvider1.SetError(mskPlaca, String.Empty);
                 // Invalid or empty input clears the model value, so later lookups never use a
                 // rejected plate.
-                _inspecao.Veiculo.Placa = (NumeroPlaca)(string)null;
+                _inspecao.Veiculo.Placa = null;
             }
             else if (!NumeroPlaca.Validar(mskPlaca.Text))
             {
                 errorProvider1.SetError(mskPlaca, "Número de placa inválida");
-                _inspecao.Veiculo.Placa = (NumeroPlaca)(string)null;
+                _inspecao.Veiculo.Placa = null;
             }
             else
             {
@@ -324,9 +324,9 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 // Plate wins when both keys are known, so the service-order lookup searches by a
                 // single key.
                 if (!string.IsNullOrEmpty(placa))
-                    chassi = (NumeroChassi)(string)null;
+                    chassi = null;
                 else if (!string.IsNullOrEmpty(chassi))
-                    placa = (NumeroPlaca)(string)null;
+                    placa = null;
 
 
                 ExecutaMetodo("Consultando ordens de serviço do veículo", () => { dados = OrdemServico.ListarOrdemServicoVeiculo(placa, chassi, false); });
@@ -712,7 +712,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             }
             // Comparison is in upper case against the fixed exemption text; when Endereco is empty
             // or equals it, number and neighbourhood are not required.
-            if (!String.IsNullOrEmpty(_inspecao.Endereco) && _inspecao.Endereco.ToUpper() != "PREENCHIMENTO NÃO NECESSÁRIO, CONFORME ARTIGO 3º DA RESOLUÇÃO CONTRAN Nº 310/2009")
+            if (!String.IsNullOrEmpty(_inspecao.Endereco) && _inspecao.Endereco.ToUpper() != InspecaoLaudoSISLIT.EnderecoNaoNecessario)
             {
                 if (String.IsNullOrEmpty(_inspecao.NumeroEndereco))
                 {
@@ -872,8 +872,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
         private void CarregaMunicipio(string siglaUF, ComboBox cmbMunicipio)
         {
-            List<Municipio> municipios = Municipio.BuscarTodosUF(siglaUF);
-            cmbMunicipio.DataSource = municipios;
+            cmbMunicipio.DataSource = Municipio.BuscarTodosUF(siglaUF);
             cmbMunicipio.ValueMember = "Nome";
             // Clears the selection so a município from the previously chosen UF is not left
             // selected.
