@@ -84,9 +84,9 @@ namespace ZenvaTro.OIC.Controles.Formularios
         /// <summary>
         /// Opens the file with the program the machine has for it.
         /// </summary>
-        protected void ExecutarComandoWindows(string comando)
+        protected void ExecutarComandoWindows(string arquivo)
         {
-            Adobe.Abrir(comando);
+            Adobe.Abrir(arquivo);
         }
 
         private static void LimpaCampos(Control painel)

@@ -52,7 +52,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             PosicionarCampoMascara(this);
             // The master grid's columns are built at runtime, so clicks are handled here and not
             // through designer-bound columns.
-            gridMestre.CellClick += dataGridView1_CellClick;
+            gridMestre.CellClick += gridMestre_CellClick;
         }
 
         protected override string MensagemCarregamentoDados()
@@ -248,7 +248,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             }
         }
 
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gridMestre_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 8 is the "Imprimir" link column, which exists only in the full-query layout,
             // so the radio check keeps clicks in the two-column scopes grid from triggering an

@@ -66,7 +66,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             // Action links exist only outside selection mode, so the link-column fields stay null
             // there and clicks are not handled.
             if (!selecionar)
-                gridMestre.CellClick += dataGridView1_CellClick;
+                gridMestre.CellClick += gridMestre_CellClick;
         }
 
         public InspecaoCIPP CIPP { get; set; }
@@ -415,17 +415,17 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
                 return;
             }
 
-            string caminhoArquivo = ObterCaminhoSalvarMascara("Escolha a pasta para salvar a máscara");
+            string pasta = ObterCaminhoSalvarMascara("Escolha a pasta para salvar a máscara");
 
             // An empty path stops the action without any message.
-            if (string.IsNullOrEmpty(caminhoArquivo))
+            if (string.IsNullOrEmpty(pasta))
             {
                 return;
             }
 
             // For NumeroCIPP 1234 the file is CIPP-1234.xls in the chosen folder. A null number
             // gives CIPP-0.xls.
-            string arquivo = Path.Combine(caminhoArquivo, string.Format("CIPP-{0}.xls", dados.NumeroCIPP.GetValueOrDefault()));
+            string arquivo = Path.Combine(pasta, string.Format("CIPP-{0}.xls", dados.NumeroCIPP.GetValueOrDefault()));
 
             ExecutaMetodo("Gerando máscara", () =>
             {
@@ -448,7 +448,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             ExecutarComandoWindows(arquivo);
         }
 
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gridMestre_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks come with index -1 and are ignored.
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)

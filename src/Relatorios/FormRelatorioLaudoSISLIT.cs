@@ -41,8 +41,8 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
         private System.Windows.Forms.CheckBox chkDataInspecao;
         private System.Windows.Forms.Label lblPlaca;
         private System.Windows.Forms.MaskedTextBox mskPlaca;
-        private System.Windows.Forms.Label lblNumeroCI;
-        private ZenvaTro.OIC.Controles.Controles.NumericUpDownEx nudNumeroCI;
+        private System.Windows.Forms.Label lblNumeroLaudo;
+        private ZenvaTro.OIC.Controles.Controles.NumericUpDownEx nudNumeroLaudo;
         private System.ComponentModel.IContainer components = null;
 
         public FormRelatorioLaudoSISLIT()
@@ -56,7 +56,7 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             this.PosicionarCampoMascara(this);
             // CellClick handles both the export link and the selection checkbox, and toggles the
             // checkbox value directly.
-            gridMestre.CellClick += dataGridView1_CellClick;
+            gridMestre.CellClick += gridMestre_CellClick;
         }
 
         #region Implementação da classe FormConsulta
@@ -80,12 +80,12 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
                 fim = dtpInspecaoFim.Value;
             }
 
-            int? numeroCI = null;
+            int? numeroLaudo = null;
             // Zero means "no filter", so report number 0 cannot be searched.
-            if (nudNumeroCI.Value > 0)
-                numeroCI = (int)nudNumeroCI.Value;
+            if (nudNumeroLaudo.Value > 0)
+                numeroLaudo = (int)nudNumeroLaudo.Value;
 
-            _inspecoes = Negocio.InspecaoLaudoSISLIT.Buscar(placa, chassi, inicio, fim, numeroCI);
+            _inspecoes = Negocio.InspecaoLaudoSISLIT.Buscar(placa, chassi, inicio, fim, numeroLaudo);
 
             // The first binding may generate columns from the item properties. The second Clear
             // drops them, and turning AutoGenerateColumns off keeps the rebinding below from
@@ -125,20 +125,20 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
 
                 for (int i = 0; i < _inspecoes.Count; i++)
                 {
-                    var ci = _inspecoes.ElementAt(i);
-                    gridMestre[cmnCertificado.Index, i].Value = ci.NumeroLaudo;
-                    gridMestre[cmnDigitoVerificador.Index, i].Value = ci.DigitoVerificador;
-                    gridMestre[cmnInicio.Index, i].Value = ci.DataInspecao;
+                    var laudo = _inspecoes.ElementAt(i);
+                    gridMestre[cmnCertificado.Index, i].Value = laudo.NumeroLaudo;
+                    gridMestre[cmnDigitoVerificador.Index, i].Value = laudo.DigitoVerificador;
+                    gridMestre[cmnInicio.Index, i].Value = laudo.DataInspecao;
 
                     // The plate may be null, and then its cell stays empty.
-                    if (ci.NumeroPlaca != null)
-                        gridMestre[cmnPlaca.Index, i].Value = ci.NumeroPlaca.Valor;
-                    gridMestre[cmnChassi.Index, i].Value = ci.NumeroChassi.Valor;
+                    if (laudo.NumeroPlaca != null)
+                        gridMestre[cmnPlaca.Index, i].Value = laudo.NumeroPlaca.Valor;
+                    gridMestre[cmnChassi.Index, i].Value = laudo.NumeroChassi.Valor;
                     gridMestre[_cmnImprimir.Index, i].Value = "Exportar";
                     // Every row starts as false so the (bool) casts in CertificadosSelecionados
                     // and in the click toggle never see a null cell.
                     gridMestre[0, i].Value = false; // Checkbox
-                    gridMestre[cmnSituacao.Index, i].Value = Enums.SituacoesLaudoSISLIT()[ci.Situacao];
+                    gridMestre[cmnSituacao.Index, i].Value = Enums.SituacoesLaudoSISLIT()[laudo.Situacao];
                 }
 
                 gridMestre.AutoSize = true;
@@ -156,7 +156,7 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             // of today 23:59.
             dtpInspecaoFim.Value = DateTime.Now.Date.AddDays(1).AddMinutes(-1);
 
-            nudNumeroCI.Value = 0;
+            nudNumeroLaudo.Value = 0;
         }
 
         protected override bool ValidaFormulario()
@@ -166,13 +166,13 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             if (string.IsNullOrEmpty(mskPlaca.Text) &&
                 string.IsNullOrEmpty(mskChassi.Text) &&
                 !chkDataInspecao.Checked &&
-                nudNumeroCI.Value == 0)
+                nudNumeroLaudo.Value == 0)
             {
                 var mensagem = "No mínimo um campo deve ser preenchido!";
                 AdicionaErro(mskPlaca, mensagem);
                 AdicionaErro(mskChassi, mensagem);
                 AdicionaErro(dtpInspecaoFim, mensagem);
-                AdicionaErro(nudNumeroCI, mensagem);
+                AdicionaErro(nudNumeroLaudo, mensagem);
             }
 
             if (!string.IsNullOrEmpty(mskPlaca.Text) &&
@@ -215,10 +215,10 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
                 // layout.
                 if ((bool)gridMestre[0, row.Index].Value)
                 {
-                    NumeroDigito ci = new NumeroDigito();
-                    ci.Numero = Convert.ToInt32(gridMestre[1, row.Index].Value.ToString());
-                    ci.Digito = Convert.ToInt32(gridMestre[2, row.Index].Value.ToString());
-                    certificados.Add(ci);
+                    NumeroDigito numeroDigito = new NumeroDigito();
+                    numeroDigito.Numero = Convert.ToInt32(gridMestre[1, row.Index].Value.ToString());
+                    numeroDigito.Digito = Convert.ToInt32(gridMestre[2, row.Index].Value.ToString());
+                    certificados.Add(numeroDigito);
                 }
             }
 
@@ -236,10 +236,10 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             }
 
             int contador = 0;
-            var ciInvalidos = new System.Text.StringBuilder();
+            var laudosInvalidos = new System.Text.StringBuilder();
             foreach (NumeroDigito certificado in certificados)
             {
-                // Valida se o CI selecionado está com situação Aprovada ou Reprovada,
+                // Valida se o Laudo selecionado está com situação Aprovada ou Reprovada,
                 // pois apenas esses CIs podem ser desativados.
                 var item = _inspecoes.First(i => i.NumeroLaudo == certificado.Numero);
                 // The match uses only NumeroLaudo, not the digit, so the first inspection with
@@ -248,24 +248,24 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
                     continue;
 
                 contador++;
-                ciInvalidos.Append(certificado?.ToString() + ", ");
+                laudosInvalidos.Append(certificado?.ToString() + ", ");
 
                 // Starts a new line after every 10 invalid numbers so the alert does not grow into
                 // one long line.
                 if (contador == 10)
                 {
                     contador = 0;
-                    ciInvalidos.Append("\n");
+                    laudosInvalidos.Append("\n");
                 }
             }
             // A single report that is not approved or rejected stops the whole cancellation, and
             // nothing is cancelled.
-            if (ciInvalidos.Length > 0)
+            if (laudosInvalidos.Length > 0)
             {
-                string ciInvalidosStr = ciInvalidos.ToString();
+                string laudosInvalidosStr = laudosInvalidos.ToString();
                 // Remove(Length - 2, 1) drops the second-to-last character. When the text ends in
                 // ", " this is the last comma, so "000000007-01, " becomes "000000007-01 ".
-                Dialogo.MostraAlerta($"Os seguintes Laudos não podem ser desativados, pois estão\ncom situação diferente de Aprovado e Reprovado:\n\n{ciInvalidosStr.Remove(ciInvalidosStr.Length - 2, 1)}");
+                Dialogo.MostraAlerta($"Os seguintes Laudos não podem ser desativados, pois estão\ncom situação diferente de Aprovado e Reprovado:\n\n{laudosInvalidosStr.Remove(laudosInvalidosStr.Length - 2, 1)}");
                 return;
             }
 
@@ -316,19 +316,19 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
                 ExportarLaudoPDF(codigo, caminho, true);
         }
 
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gridMestre_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
-                int numeroCI;
+                int numeroLaudo;
                 // Column 1 must hold the report number. If it does not parse as an integer, the
                 // user gets an alert and no action is taken.
-                if (int.TryParse(gridMestre[1, e.RowIndex].Value.ToString(), out numeroCI))
+                if (int.TryParse(gridMestre[1, e.RowIndex].Value.ToString(), out numeroLaudo))
                 {
                     if (e.ColumnIndex == _cmnImprimir.Index)
                     {
                         // Imprimir
-                        var codigo = _inspecoes.FirstOrDefault(x => x.NumeroLaudo == numeroCI)?.Codigo;
+                        var codigo = _inspecoes.FirstOrDefault(x => x.NumeroLaudo == numeroLaudo)?.Codigo;
 
                         if (codigo.HasValue)
                         {
@@ -381,15 +381,15 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             this.chkDataInspecao = new System.Windows.Forms.CheckBox();
             this.lblPlaca = new System.Windows.Forms.Label();
             this.mskPlaca = new System.Windows.Forms.MaskedTextBox();
-            this.lblNumeroCI = new System.Windows.Forms.Label();
-            this.nudNumeroCI = new ZenvaTro.OIC.Controles.Controles.NumericUpDownEx();
+            this.lblNumeroLaudo = new System.Windows.Forms.Label();
+            this.nudNumeroLaudo = new ZenvaTro.OIC.Controles.Controles.NumericUpDownEx();
             this.pnlDetalhe.SuspendLayout();
             this.pnlFiltro.SuspendLayout();
             this.pnlRodape.SuspendLayout();
             this.pnlDados.SuspendLayout();
             this.pnlConteudo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudNumeroCI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNumeroLaudo)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlDetalhe
@@ -408,13 +408,13 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             this.pnlFiltro.Controls.Add(this.dtpInspecaoInicio);
             this.pnlFiltro.Controls.Add(this.lblAte);
             this.pnlFiltro.Controls.Add(this.dtpInspecaoFim);
-            this.pnlFiltro.Controls.Add(this.lblNumeroCI);
-            this.pnlFiltro.Controls.Add(this.nudNumeroCI);
+            this.pnlFiltro.Controls.Add(this.lblNumeroLaudo);
+            this.pnlFiltro.Controls.Add(this.nudNumeroLaudo);
             this.pnlFiltro.Size = new System.Drawing.Size(1007, 84);
             this.pnlFiltro.Controls.SetChildIndex(this.btnPesquisar, 0);
             this.pnlFiltro.Controls.SetChildIndex(this.btnLimpar, 0);
-            this.pnlFiltro.Controls.SetChildIndex(this.nudNumeroCI, 0);
-            this.pnlFiltro.Controls.SetChildIndex(this.lblNumeroCI, 0);
+            this.pnlFiltro.Controls.SetChildIndex(this.nudNumeroLaudo, 0);
+            this.pnlFiltro.Controls.SetChildIndex(this.lblNumeroLaudo, 0);
             this.pnlFiltro.Controls.SetChildIndex(this.dtpInspecaoFim, 0);
             this.pnlFiltro.Controls.SetChildIndex(this.lblAte, 0);
             this.pnlFiltro.Controls.SetChildIndex(this.dtpInspecaoInicio, 0);
@@ -551,29 +551,29 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             this.mskPlaca.Size = new System.Drawing.Size(109, 22);
             this.mskPlaca.TabIndex = 1;
             // 
-            // lblNumeroCI
+            // lblNumeroLaudo
             // 
-            this.lblNumeroCI.AutoSize = true;
-            this.lblNumeroCI.Location = new System.Drawing.Point(21, 53);
-            this.lblNumeroCI.Name = "lblNumeroCI";
-            this.lblNumeroCI.Size = new System.Drawing.Size(86, 13);
-            this.lblNumeroCI.TabIndex = 8;
-            this.lblNumeroCI.Text = "Número Laudo:";
+            this.lblNumeroLaudo.AutoSize = true;
+            this.lblNumeroLaudo.Location = new System.Drawing.Point(21, 53);
+            this.lblNumeroLaudo.Name = "lblNumeroLaudo";
+            this.lblNumeroLaudo.Size = new System.Drawing.Size(86, 13);
+            this.lblNumeroLaudo.TabIndex = 8;
+            this.lblNumeroLaudo.Text = "Número Laudo:";
             // 
-            // nudNumeroCI
+            // nudNumeroLaudo
             // 
-            this.nudNumeroCI.AutoSelect = true;
-            this.nudNumeroCI.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseIsOver;
-            this.nudNumeroCI.Location = new System.Drawing.Point(115, 48);
-            this.nudNumeroCI.Maximum = new decimal(new int[] {
+            this.nudNumeroLaudo.AutoSelect = true;
+            this.nudNumeroLaudo.InterceptMouseWheel = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.InterceptMouseWheelMode.WhenMouseIsOver;
+            this.nudNumeroLaudo.Location = new System.Drawing.Point(115, 48);
+            this.nudNumeroLaudo.Maximum = new decimal(new int[] {
             2147483647,
             0,
             0,
             0});
-            this.nudNumeroCI.Name = "nudNumeroCI";
-            this.nudNumeroCI.ShowUpDownButtons = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.ShowUpDownButtonsMode.OnFocus;
-            this.nudNumeroCI.Size = new System.Drawing.Size(109, 22);
-            this.nudNumeroCI.TabIndex = 9;
+            this.nudNumeroLaudo.Name = "nudNumeroLaudo";
+            this.nudNumeroLaudo.ShowUpDownButtons = ZenvaTro.OIC.Controles.Controles.NumericUpDownEx.ShowUpDownButtonsMode.OnFocus;
+            this.nudNumeroLaudo.Size = new System.Drawing.Size(109, 22);
+            this.nudNumeroLaudo.TabIndex = 9;
             // 
             // FormRelatorioLaudoSISLIT
             // 
@@ -592,7 +592,7 @@ namespace  ZenvaTro.OIC.CertificadosITL.Relatorios
             this.pnlDados.PerformLayout();
             this.pnlConteudo.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudNumeroCI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNumeroLaudo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -275,8 +275,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
             string _qtdeDispoCIPPTemp = gridMestre[13, e.RowIndex].Value.ToString().Split('|')[1] != "" ? gridMestre[13, e.RowIndex].Value.ToString().Split('|')[1] : "0";
             string _qtdeDispoSeloTemp = gridMestre[13, e.RowIndex].Value.ToString().Split('|')[2] != "" ? gridMestre[13, e.RowIndex].Value.ToString().Split('|')[2] : "0";
             string _qtdeDispoPlacaTemp = gridMestre[13, e.RowIndex].Value.ToString().Split('|')[3] != "" ? gridMestre[13, e.RowIndex].Value.ToString().Split('|')[3] : "0";
-            string QuantidadeSolicitada = (Convert.ToInt32(_qtdeDispoCIVTemp) + Convert.ToInt32(_qtdeDispoCIPPTemp)
-                                           + Convert.ToInt32(_qtdeDispoSeloTemp) + Convert.ToInt32(_qtdeDispoPlacaTemp)).ToString();
+            string quantidadeTotalDisponibilizada = (Convert.ToInt32(_qtdeDispoCIVTemp) + Convert.ToInt32(_qtdeDispoCIPPTemp)
+                                                     + Convert.ToInt32(_qtdeDispoSeloTemp) + Convert.ToInt32(_qtdeDispoPlacaTemp)).ToString();
             string _NumInicioCIV = gridMestre[14, e.RowIndex].Value.ToString().Split('|')[0].Split('_')[0] != "" ? gridMestre[14, e.RowIndex].Value.ToString().Split('|')[0].Split('_')[0] : "0";
             string _NumFimCIV = gridMestre[14, e.RowIndex].Value.ToString().Split('|')[0].Split('_')[1] != "" ? gridMestre[14, e.RowIndex].Value.ToString().Split('|')[0].Split('_')[1] : "0";
             string _NumInicioCIPP = gridMestre[14, e.RowIndex].Value.ToString().Split('|')[1].Split('_')[0] != "" ? gridMestre[14, e.RowIndex].Value.ToString().Split('|')[1].Split('_')[0] : "0";
@@ -330,7 +330,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Relatorios
                     }
                     else
                     {
-                        _argsDescricao = new object[] { QuantidadeSolicitada, _NumInicioCIV, _NumFimCIV, _qtdeDispoCIVTemp, _NumInicioCIPP, _NumFimCIPP, _qtdeDispoCIPPTemp,
+                        _argsDescricao = new object[] { quantidadeTotalDisponibilizada, _NumInicioCIV, _NumFimCIV, _qtdeDispoCIVTemp, _NumInicioCIPP, _NumFimCIPP, _qtdeDispoCIPPTemp,
                                                         _NumInicioSelo, _NumFimSelo, _qtdeDispoSeloTemp, _NumInicioPlaca, _NumFimPlaca, _qtdeDispoPlacaTemp };
                         AtualizarDescricao();
                     }                    

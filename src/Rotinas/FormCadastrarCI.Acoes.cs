@@ -392,16 +392,14 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             var gruposChecklist = grupos ?? new List<GrupoTeste>();
             // A null group list means no accreditation scope is chosen: the tree is hidden and the
             // label shown, and the tree is still built with an empty list.
-            setarVisibilidadeArvoreTeste(grupos == null);
+            SetarVisibilidadeArvoreTeste(grupos == null);
             arvoreTeste1.Inicializa(gruposChecklist, _inspecao.Todos);
         }
 
-        private void setarVisibilidadeArvoreTeste(bool visibilidade)
+        private void SetarVisibilidadeArvoreTeste(bool ocultarArvore)
         {
-            // The argument means "scope missing", so true hides the tree and shows the warning
-            // label.
-            arvoreTeste1.Visible = !visibilidade;
-            lblEscopoAcreditacaoNaoSelecionado.Visible = visibilidade;
+            arvoreTeste1.Visible = !ocultarArvore;
+            lblEscopoAcreditacaoNaoSelecionado.Visible = ocultarArvore;
         }
 
         private void CopiarInspecaoMovel()
@@ -592,12 +590,12 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                         var instalador = _gnv.Instalador ?? string.Empty;
                         var cilindro = _gnv.NumeroSerieCilindros;
                         var redutor = _gnv.NumeroSerieRedutor ?? string.Empty;
-                        var vencimento = _inspecao.DataEmissao;
+                        var dataEmissao = _inspecao.DataEmissao;
 
                         // The gas sticker expiry is one year after the issue date, not the
                         // computed due date shown in the preview; issued 10/03 gives 10/03 of the
                         // next year.
-                        var seloGnv = new FormImprimirSeloGNV(vencimento.AddYears(1), identificacao, instalador, redutor, cilindro);
+                        var seloGnv = new FormImprimirSeloGNV(dataEmissao.AddYears(1), identificacao, instalador, redutor, cilindro);
                         seloGnv.ShowDialog();
                     }
                     // Imprimir Selo Urbano

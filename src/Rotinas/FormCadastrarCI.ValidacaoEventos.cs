@@ -658,13 +658,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
         {
             // Assumes group 5 with item 1 exists. If either is missing, FirstOrDefault returns
             // null and the next line throws.
-            GrupoTeste grupoLevee = checklist.GruposTeste.FirstOrDefault(c => c.Codigo == 5);
-            ItemTeste itemLevee = grupoLevee.Itens.FirstOrDefault(c => c.Codigo == 1);
+            GrupoTeste grupo = checklist.GruposTeste.FirstOrDefault(c => c.Codigo == 5);
+            ItemTeste item = grupo.Itens.FirstOrDefault(c => c.Codigo == 1);
             // The test list is rebuilt without test code 3 instead of removing it from the list
             // being read. Running this again on the same checklist changes nothing more.
-            Teste[] testes = itemLevee.Testes.Where(t => t.Codigo != 3).ToArray();
-            itemLevee.Testes = new List<Teste>();
-            itemLevee.Testes.AddRange(testes);
+            Teste[] testes = item.Testes.Where(t => t.Codigo != 3).ToArray();
+            item.Testes = new List<Teste>();
+            item.Testes.AddRange(testes);
         }
 
         private void btnCalcularCapacidadeCarga_Click(object sender, EventArgs e)

@@ -1118,7 +1118,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.Name = "FormCadastrarCSVCiclomotor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "CSV - Ciclomotor";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCadastrarCSV_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCadastrarCSVCiclomotor_FormClosing);
             this.Load += new System.EventHandler(this.FormCadastrarCSVCiclomotor_Load);
             this.pnlControles.ResumeLayout(false);
             this.pnlRodape.ResumeLayout(false);

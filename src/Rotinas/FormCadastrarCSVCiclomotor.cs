@@ -216,7 +216,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
       FormPadrao.EnviaAceite = false;
     }
 
-    private void FormCadastrarCSV_FormClosing(object sender, FormClosingEventArgs e) {
+    private void FormCadastrarCSVCiclomotor_FormClosing(object sender, FormClosingEventArgs e) {
       OIC.Relatorios.Viewer.Close(rptViewerCI);
     }
 
@@ -257,14 +257,14 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas {
       // The auto-complete helper is built through RodaThreadControles because it works with tab
       // pages, which are UI controls.
       this.RodaThreadControles(() => {
-        var abasFilhos = new System.Collections.ArrayList {
+        var abas = new System.Collections.ArrayList {
           this.tbpProprietario,
           this.tbpCI,
           this.tbpMedicao
         };
-        var abasTodas = new System.Collections.ArrayList();
+        var controles = new System.Collections.ArrayList();
 
-        _autoCompletar = new Uteis.AutoCompletar(abasFilhos, abasTodas);
+        _autoCompletar = new Uteis.AutoCompletar(abas, controles);
       });
     }
 

@@ -707,12 +707,12 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
 		private void CopiaDadosEspecifico(int codigo, string valor)
 		{
-			InspecaoVeiculoCaracteristica caracteristicaReavaliada = 
+			InspecaoVeiculoCaracteristica caracteristica =
 				dadosEspecificos.Caracteristicas?.FirstOrDefault(x => x.Codigo == codigo);
 			// Blank values never overwrite a characteristic, and a code not among the
 			// characteristics is ignored.
-			if (!string.IsNullOrWhiteSpace(valor) && caracteristicaReavaliada != null)
-				caracteristicaReavaliada.Detalhe = valor;
+			if (!string.IsNullOrWhiteSpace(valor) && caracteristica != null)
+				caracteristica.Detalhe = valor;
 		}
 
 		private void CarregarDadosEspecificosAnaliseGases(InspecaoAnaliseGases analiseGases, InspecaoAnaliseGases analiseGasesGNV)

@@ -34,8 +34,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
             // The length test runs only when every Detalhe is non-empty, so Detalhe is never null
             // there. Up to 255 characters is accepted and 256 is rejected.
-            if ((dadosEspecificos.Caracteristicas != null && dadosEspecificos.Caracteristicas.Any(w => string.IsNullOrEmpty(w.Detalhe)))
-                || (dadosEspecificos.Caracteristicas.Any(w => w.Detalhe.Length > 255)))
+            if ((dadosEspecificos.Caracteristicas != null && dadosEspecificos.Caracteristicas.Any(c => string.IsNullOrEmpty(c.Detalhe)))
+                || (dadosEspecificos.Caracteristicas.Any(c => c.Detalhe.Length > 255)))
             {
                 valido = false;
                 errorProvider1.SetError(dadosEspecificos, "É necessário informar todos os valores do dados especificos como no máximo 255 caracteres.");
@@ -390,34 +390,34 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
         }
 
         /// <summary>
-        /// Copies from combo2/arvore2 (source) into combo1/arvore1 (target). Nothing happens when
-        /// the source has no selection or the target lacks a checklist with the same Codigo.
+        /// Copies from comboOrigem/arvoreOrigem into comboDestino/arvoreDestino. Nothing happens
+        /// when the source has no selection or the target lacks a checklist with the same Codigo.
         /// </summary>
-        private void CopiarChecklist(ComboBox combo1, ArvoreTeste arvore1, ComboBox combo2, ArvoreTeste arvore2)
+        private void CopiarChecklist(ComboBox comboDestino, ArvoreTeste arvoreDestino, ComboBox comboOrigem, ArvoreTeste arvoreOrigem)
         {
-            if (combo2.SelectedItem != null)
+            if (comboOrigem.SelectedItem != null)
             {
                 List<Checklist> listItens;
                 int? codigoChecklist;
-                BuscarCodChecklist(out listItens, out codigoChecklist, combo1, combo2);
+                BuscarCodChecklist(out listItens, out codigoChecklist, comboDestino, comboOrigem);
 
                 if (codigoChecklist != null)
                 {
                     // The target checklist is selected before the marks and observations are
                     // copied. The selection handlers in this form rebuild the tree, which would
                     // wipe anything copied earlier.
-                    PopularChecklist(listItens, codigoChecklist, combo1, combo2);
-                    arvore1.CopiarCheckeds(arvore2.treeView1);
-                    arvore1.CopiarObservacoes(arvore2);
+                    PopularChecklist(listItens, codigoChecklist, comboDestino, comboOrigem);
+                    arvoreDestino.CopiarCheckeds(arvoreOrigem.treeView1);
+                    arvoreDestino.CopiarObservacoes(arvoreOrigem);
                 }
             }
         }
 
-        private void BuscarCodChecklist(out List<Checklist> listItens, out int? codigoChecklist, ComboBox combo1, ComboBox combo2)
+        private void BuscarCodChecklist(out List<Checklist> listItens, out int? codigoChecklist, ComboBox comboDestino, ComboBox comboOrigem)
         {
             // The new Checklist objects share their GruposTeste lists with the combo items. Their
-            // order matches combo1.Items, so an index in this list is an index in the combo.
-            listItens = combo1.Items.Cast<Checklist>().Select(a =>
+            // order matches comboDestino.Items, so an index in this list is an index in the combo.
+            listItens = comboDestino.Items.Cast<Checklist>().Select(a =>
                      new Checklist
                      {
                          Codigo = a.Codigo,
@@ -426,17 +426,17 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                      }).ToList();
 
             // This is null when the target combo has no checklist with the source's Codigo.
-            codigoChecklist = listItens.FirstOrDefault(w => w.Codigo == ((Checklist)combo2.SelectedItem).Codigo)?.Codigo;
+            codigoChecklist = listItens.FirstOrDefault(c => c.Codigo == ((Checklist)comboOrigem.SelectedItem).Codigo)?.Codigo;
         }
 
-        private void PopularChecklist(List<Checklist> listItens, int? codigoChecklist, ComboBox combo1, ComboBox combo2)
+        private void PopularChecklist(List<Checklist> listItens, int? codigoChecklist, ComboBox comboDestino, ComboBox comboOrigem)
         {
             // _ci.Checklist always takes the source's checklist, whichever direction is copied.
-            _ci.Checklist = ((Checklist)combo2.SelectedItem);
+            _ci.Checklist = ((Checklist)comboOrigem.SelectedItem);
             int indexChecklist = listItens
                             .Select((c, i) => new { item = c, index = i })
                             .First(f => f.item.Codigo == codigoChecklist.Value).index;
-            combo1.SelectedIndex = indexChecklist;
+            comboDestino.SelectedIndex = indexChecklist;
         }
 
         #endregion

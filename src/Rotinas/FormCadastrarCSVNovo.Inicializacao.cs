@@ -12,7 +12,7 @@ using ZenvaTro.OIC.Uteis;
 namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 {
     /// <summary>
-    /// The screen's state, its construction and start, after the moped CSV's screen.
+    /// The screen's state, its construction and start.
     /// </summary>
     public partial class FormCadastrarCSVNovo : FormConfiguracao
     {

@@ -657,7 +657,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                                 // before.
                                 List<InspecaoVeiculoCilindroGNV> listaSerie = _gnv.Cilindros.Where(c => !String.IsNullOrEmpty(c.NumeroSerie) && c.NumeroSerie.ToUpper().Trim() == cilindro.NumeroSerie.ToUpper().Trim()).ToList();
 
-                                if (ListaSerie.Count > 1)
+                                if (listaSerie.Count > 1)
                                 {
                                     if (item.ErrorText.Length > 0)
                                     {

@@ -263,14 +263,14 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                     // validity of 15/03/2025.
                     string validade = !_inspecao.DataEmissao.HasValue ? DateTime.Now.AddYears(1).ToString("dd/MM/yyyy") : (_inspecao.DataEmissao.Value.AddYears(1).ToString("dd/MM/yyyy"));
                     // The plate is preferred, then the chassis, then empty text.
-                    var placa = _inspecao.Veiculo != null && !string.IsNullOrEmpty(_inspecao.Veiculo.Placa) ? _inspecao.Veiculo.Placa.Valor : (_inspecao.Veiculo != null && !string.IsNullOrEmpty(_inspecao.Veiculo.Chassi)) ? _inspecao.Veiculo.Chassi : string.Empty;
+                    var identificacao = _inspecao.Veiculo != null && !string.IsNullOrEmpty(_inspecao.Veiculo.Placa) ? _inspecao.Veiculo.Placa.Valor : (_inspecao.Veiculo != null && !string.IsNullOrEmpty(_inspecao.Veiculo.Chassi)) ? _inspecao.Veiculo.Chassi : string.Empty;
                     var certificado = _inspecao.NumeroCSV;
-                    var nomeinmetro = Orgao.Instancia.NomeFantasia;
+                    var nomeFantasiaOrgao = Orgao.Instancia.NomeFantasia;
                     // The body's trade name is cut to 25 characters before the OIASV number is
                     // added. A 30-character name keeps its first 25 characters, then a space, then
                     // the number.
-                    string inmetro = nomeinmetro.Length > 25 ? nomeinmetro.Substring(0, 25) : nomeinmetro;
-                    inmetro = string.Format("{0} {1}", inmetro, Orgao.Instancia.NumeroOIASV);
+                    string nomeOrgao = nomeFantasiaOrgao.Length > 25 ? nomeFantasiaOrgao.Substring(0, 25) : nomeFantasiaOrgao;
+                    nomeOrgao = string.Format("{0} {1}", nomeOrgao, Orgao.Instancia.NumeroOIASV);
                     var instalador = _gnv.Instalador ?? string.Empty;
                     var serieCilindros = _gnv.NumeroSerieCilindros;
                     var serieredutor = _gnv.NumeroSerieRedutor ?? string.Empty;
@@ -432,8 +432,8 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                                 // issue, or from today.
                                 DateTime validade = _inspecao.DataEmissao == null ? DateTime.Now.AddYears(1) : _inspecao.DataEmissao.Value.AddYears(1);
 
-                                var FormImprimirSelo = new FormImprimirSeloGNV(validade, placa, instalador, serieredutor, serieCilindros);
-                                FormImprimirSelo.ShowDialog();
+                                var formImprimirSelo = new FormImprimirSeloGNV(validade, placa, instalador, serieredutor, serieCilindros);
+                                formImprimirSelo.ShowDialog();
                             }
                             if (_inspecao.Tipo == TipoCSVSerpro.CSVCICA && _inspecao.CI != null)
                             {

@@ -9,23 +9,23 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
         /// Predicate matching a listed user to the inspection's inspector by Codigo alone;
         /// _inspecao and its Inspetor must be non-null or this throws.
         /// </summary>
-        private bool EhInspetorDaInspecao(Usuario w)
+        private bool EhInspetorDaInspecao(Usuario usuario)
         {
-            return w.Codigo == _inspecao.Inspetor.Codigo;
+            return usuario.Codigo == _inspecao.Inspetor.Codigo;
         }
 
-        private bool EhResponsavelTecnicoDaInspecao(Usuario w)
+        private bool EhResponsavelTecnicoDaInspecao(Usuario usuario)
         {
-            return w.Codigo == _inspecao.ResponsavelTecnico.Codigo;
+            return usuario.Codigo == _inspecao.ResponsavelTecnico.Codigo;
         }
 
         /// <summary>
         /// Matches accreditation scopes by Codigo, not reference, so list entries from separate
         /// loads still match.
         /// </summary>
-        private bool EhEscopoAcreditacaoDaInspecao(EscopoAcreditacao e)
+        private bool EhEscopoAcreditacaoDaInspecao(EscopoAcreditacao escopo)
         {
-            return e.Codigo == _inspecao.EscopoAcreditacao.Codigo;
+            return escopo.Codigo == _inspecao.EscopoAcreditacao.Codigo;
         }
     }
 }

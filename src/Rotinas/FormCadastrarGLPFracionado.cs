@@ -19,13 +19,13 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
 		private void BuscarBairro()
 		{
-			FormBairro _formBairro = cmbMunicipioProprietario.SelectedValue == null ? new FormBairro() : new FormBairro(cmbMunicipioProprietario.SelectedValue.ToString());
-			_formBairro.ShowDialog();
+			FormBairro formBairro = cmbMunicipioProprietario.SelectedValue == null ? new FormBairro() : new FormBairro(cmbMunicipioProprietario.SelectedValue.ToString());
+			formBairro.ShowDialog();
 			// Focus moves to the phone field and the caret goes to the end of its text, only after
 			// a neighbourhood was chosen.
-			if (_formBairro.DialogResult == DialogResult.OK)
+			if (formBairro.DialogResult == DialogResult.OK)
 			{
-				_inspecao.Bairro = _formBairro.Bairro;
+				_inspecao.Bairro = formBairro.Bairro;
 				bsGLPFracionado.ResetBindings(false);
 				mskTelefone.Focus();
 				mskTelefone.Select(mskTelefone.Text.Length, 0);
@@ -127,7 +127,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			}
 		}
 
-		private bool GambetaGLP()
+		private bool TipoNaoEhCaminhonete()
 		{
 			try
 			{
@@ -145,7 +145,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 		{
 			// Unchecks the monobloco box before hiding it so a hidden box cannot carry a checked
 			// value into the record.
-			if (!GambetaGLP())
+			if (!TipoNaoEhCaminhonete())
 			{
 				chkMonobloco.Visible = true;
 			}
@@ -155,7 +155,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 				chkMonobloco.Visible = false;
 			}
 
-			if (rbtCIPP.Checked && GambetaGLP())
+			if (rbtCIPP.Checked && TipoNaoEhCaminhonete())
 				btnMarcaModelo.Hide();
 			else
 				btnMarcaModelo.Show();
@@ -182,7 +182,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			{
 				// For CIPP on a non-"Caminhonete" type these fields are disabled, which also
 				// exempts them from the required checks in ValidarCaracteristicasVeiculo.
-				item.Enabled = !(rbtCIPP.Checked && GambetaGLP());
+				item.Enabled = !(rbtCIPP.Checked && TipoNaoEhCaminhonete());
 			}
 		}
 
@@ -389,7 +389,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			var proprietarioValido = ValidarOS();
 			proprietarioValido &= ValidarProprietario();
 
-			var gpsValido = ValidarGLP();
+			var glpValido = ValidarGLP();
 
 			var fotosValidas = ValidarFotos();
 
@@ -400,7 +400,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			// Every validator runs before this line, even after one fails, so each bad field gets
 			// its error mark; joining them with && directly would stop at the first failure and
 			// leave later fields unmarked.
-			var ok = identificacaoValida && proprietarioValido && gpsValido && fotosValidas && testesValidos && radiosSelecionado;
+			var ok = identificacaoValida && proprietarioValido && glpValido && fotosValidas && testesValidos && radiosSelecionado;
 
 			if (!ok)
 			{
@@ -412,7 +412,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 					tabErrada = tbpVeiculo;
 				else if (!proprietarioValido)
 					tabErrada = tbpProprietario;
-				else if (!gpsValido)
+				else if (!glpValido)
 					tabErrada = tbpGLP;
 				else if (!fotosValidas)
 					tabErrada = tbpFotos;
@@ -471,7 +471,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 			{
 				// Marca/modelo is waived in the CIPP case where DesabilitarCamposVeiculos hides its
 				// search button (whose Visible also reads false while another tab is shown).
-				if (!(rbtCIPP.Checked && GambetaGLP()))
+				if (!(rbtCIPP.Checked && TipoNaoEhCaminhonete()))
 				{
 					valido = false;
 					errorProvider1.SetError(txtMarcaModelo, "Informe a Marca e Modelo do veículo");

@@ -1907,7 +1907,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             this.Name = "FormCadastrarLaudoSISLIT";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Cadastro de Laudo SISLIT";
-            this.Load += new System.EventHandler(this.FormCadastrarCI_Load);
+            this.Load += new System.EventHandler(this.FormCadastrarLaudoSISLIT_Load);
             this.pnlControles.ResumeLayout(false);
             this.pnlRodape.ResumeLayout(false);
             this.pnlRodape.PerformLayout();

@@ -42,7 +42,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
         #region Métodos de Evento
 
-        private void FormCadastrarCI_Load(object sender, EventArgs e)
+        private void FormCadastrarLaudoSISLIT_Load(object sender, EventArgs e)
         {
             Inicializa();
             FocarPrimeiroCampo();
@@ -277,12 +277,12 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
 
         private void BuscarMarcaModelo()
         {
-            var marcaModelo = new FormMarcaModelo(true);
-            marcaModelo.ShowDialog();
+            var formMarcaModelo = new FormMarcaModelo(true);
+            formMarcaModelo.ShowDialog();
             // A returned Codigo of -1 is treated as no selection and leaves the brand untouched.
-            if (marcaModelo.DialogResult == DialogResult.OK && marcaModelo.MarcaModelo.Codigo != -1)
+            if (formMarcaModelo.DialogResult == DialogResult.OK && formMarcaModelo.MarcaModelo.Codigo != -1)
             {
-                _inspecao.Veiculo.Marca = marcaModelo.MarcaModelo;
+                _inspecao.Veiculo.Marca = formMarcaModelo.MarcaModelo;
                 bsVeiculo.ResetBindings(true);
             }
         }
@@ -346,11 +346,11 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
                 }
                 else
                 {
-                    var os = new FormOrdemServico(dados, placa, chassi);
-                    os.ShowDialog();
-                    if (os.DialogResult == DialogResult.OK)
+                    var formOS = new FormOrdemServico(dados, placa, chassi);
+                    formOS.ShowDialog();
+                    if (formOS.DialogResult == DialogResult.OK)
                     {
-                        osSelecionada = os.Saida;
+                        osSelecionada = formOS.Saida;
                     }
                 }
 
@@ -626,10 +626,10 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
         private bool ValidarOS()
         {
             bool validoOS = true;
-            long ns;
+            long numeroNF;
             if (String.IsNullOrEmpty(_inspecao.NumeroOS))
             {
-                // In the shown code btnOS is always visible and txtOS disabled
+                // In this form btnOS is always visible and txtOS disabled
                 // (HabilitarIntegracaoOS), so the mark lands on the search button.
                 var control = btnOS.Visible ? (Control)btnOS : txtOS;
                 validoOS = false;
@@ -643,7 +643,7 @@ namespace ZenvaTro.OIC.CertificadosITL.Rotinas
             }
             // The NF number must parse as a nonzero long: "0042" is accepted, "0" and "42A" are
             // not.
-            if (String.IsNullOrEmpty(_inspecao.NumeroNF) || !long.TryParse(_inspecao.NumeroNF, out ns) || ns == 0)
+            if (String.IsNullOrEmpty(_inspecao.NumeroNF) || !long.TryParse(_inspecao.NumeroNF, out numeroNF) || numeroNF == 0)
             {
                 validoOS = false;
                 errorProvider1.SetError(txtNF, "Número da Nota Fiscal deve ser informado e apenas com dígitos.");

@@ -68,7 +68,7 @@ namespace ZenvaTro.OIC.Tests
                 C<Button>(form, "btnPesquisar").PerformClick();
 
                 var erros = C<ErrorProvider>(form, "errorProvider1");
-                foreach (var campo in new[] { "mskPlaca", "mskChassi", "dtpInspecaoFim", "nudNumeroCI" })
+                foreach (var campo in new[] { "mskPlaca", "mskChassi", "dtpInspecaoFim", "nudNumeroLaudo" })
                 {
                     Assert.Equal("No mínimo um campo deve ser preenchido!", erros.GetError(C<Control>(form, campo)));
                 }
